@@ -1,0 +1,125 @@
+using System;
+using System.Net;
+using System.IO;
+using System.Drawing;
+using NLog;
+using MimeNo.WebTool;
+
+
+
+namespace MimeNo.Helpers
+{
+    /// <summary>
+    /// Downloads the picture library of the web tool and stores the thumbnails
+    /// </summary>
+    public class LoadPictures
+    {
+        private readonly int _imageMiniWidth;
+        private readonly int _imageMiniHeight;
+        private byte[] _downloadedData;
+        private Logger logger = LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// Create a new instance and load automaticly the picture library of the web tool
+        /// </summary>
+        public LoadPictures(int miniWidth, int miniHeight)
+        {
+            _imageMiniWidth = miniWidth;
+            _imageMiniHeight = miniHeight;
+
+            try
+            {
+                // The client is disposed as soon as the async call starts, and every error is
+                // swallowed, so a failed load leaves no trace.
+                using (var oWebTool = new WebToolSoapClient())
+                {
+                    oWebTool.GetPicLibraryCompleted += WebToolGetPicLibraryCompleted;
+                    oWebTool.GetPicLibraryAsync();
+                }
+            }
+            catch
+            {
+                // ignored
+            }
+        }
+
+        void WebToolGetPicLibraryCompleted(object sender, GetPicLibraryCompletedEventArgs e)
+        {
+            try
+            {
+                var result = e.Result;
+
+                if (result != null)
+                {
+                    foreach (var pic in result)
+                    {
+                        // Swapping the scheme for a drive prefix lets FileInfo take the last URL
+                        // segment as a local file name.
+                        string filename = new FileInfo(pic.Replace("http://", "C:/")).Name;
+                        // Pictures already stored as thumbnails are not downloaded again.
+                        if (!File.Exists(Path.Combine(Environment.CurrentDirectory, "images/Mini/") + filename))
+                        {
+                            MemoryStream oStream = new MemoryStream(DownloadData(pic));
+
+                            Image oBmp = Image.FromStream(oStream);
+
+                            Image oNewImage;
+
+                            // Only images larger than the limit on either side are resized;
+                            // smaller ones are saved as a copy.
+                            if (oBmp.Width > this._imageMiniWidth || oBmp.Height > _imageMiniHeight)
+                            {
+                                oNewImage = Common.ResizeBitmap(oBmp, this._imageMiniWidth, _imageMiniHeight);
+                            }
+                            else
+                            {
+                                oNewImage = (Image)oBmp.Clone();
+                            }
+
+                            oNewImage.Save(Path.Combine(Environment.CurrentDirectory, "images/Mini/") + filename);
+
+                            oNewImage.Dispose();
+                            oBmp.Dispose();
+                            oStream.Close();
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                // ignored
+            }
+        }
+
+        /// <summary>
+        /// Reads the response in 1024-byte chunks. Returns null on any error, which makes the
+        /// MemoryStream in the caller throw.
+        /// </summary>
+        private byte[] DownloadData(string url)
+        {
+            _downloadedData = new byte[0];
+            try
+            {
+                const int bufferSize = 1024;
+                var buffer = new byte[bufferSize];
+                var bytesRead = 0;
+                var stream = WebRequest.Create(url).GetResponse().GetResponseStream();
+                var tempStream = new MemoryStream();
+                while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    tempStream.Write(buffer, 0, bytesRead);
+                }
+                _downloadedData = tempStream.ToArray();
+                stream.Close();
+                tempStream.Close();
+                return _downloadedData;
+            }
+            catch
+            { }
+
+            return null;
+        }
+
+
+    }
+}
