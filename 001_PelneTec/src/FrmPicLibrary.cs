@@ -19,7 +19,7 @@ namespace PelneTec
 
         private void FrmPicLibraryLoad(object sender, EventArgs e)
         {
-            var dirInfo = new System.IO.DirectoryInfo(Path.Combine(Application.StartupPath, "images/Mini/"));
+            var dirInfo = new System.IO.DirectoryInfo(Path.Combine(Application.StartupPath, "Images/Mini/"));
 
             // Newest files come first, and only .jpg and .png files, in any letter case, become
             // buttons.

@@ -17,7 +17,7 @@ namespace PelneTec
     public class frmEdit : Form
     {
         /// <summary>
-        /// Largest size of the thumbnail stored under Images\Mini. Larger pictures are scaled down
+        /// Largest size of the thumbnail stored under Images/Mini. Larger pictures are scaled down
         /// to fit and smaller ones are kept as they are. The setting is read once, when the dialog
         /// is built.
         /// </summary>
@@ -529,9 +529,9 @@ namespace PelneTec
 
             if (openFileDialog1.FileName != "" && openFileDialog1.CheckFileExists)
             {
-                if (!Directory.Exists(Path.Combine(Application.StartupPath, "Images\\Mini\\")))
+                if (!Directory.Exists(Path.Combine(Application.StartupPath, "Images/Mini/")))
                 {
-                    Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Images\\Mini\\"));
+                    Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Images/Mini/"));
                 }
                 // Lower-cased, so every stored copy gets a lower-case file name.
                 var fileNameImage = openFileDialog1.FileName.ToLower();
@@ -572,15 +572,15 @@ namespace PelneTec
                     try
                     {
                         //save image locally
-                        if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Path.GetFileName(fileNameImage))))
+                        if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Path.GetFileName(fileNameImage))))
                         {
-                            File.Delete(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Path.GetFileName(fileNameImage)));
+                            File.Delete(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Path.GetFileName(fileNameImage)));
                         }
-                        if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images\\"), Path.GetFileName(fileNameImage))))
+                        if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images/"), Path.GetFileName(fileNameImage))))
                         {
-                            File.Delete(Path.Combine(Path.Combine(Application.StartupPath, "Images\\"), Path.GetFileName(fileNameImage)));
+                            File.Delete(Path.Combine(Path.Combine(Application.StartupPath, "Images/"), Path.GetFileName(fileNameImage)));
                         }
-                        imageLu.Save(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Path.GetFileName(fileNameImage)));
+                        imageLu.Save(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Path.GetFileName(fileNameImage)));
 
                         File.Copy(fileNameImage, Path.Combine(Path.Combine(Application.StartupPath, "Images"), Path.GetFileName(fileNameImage)), true);
                     }
@@ -616,10 +616,10 @@ namespace PelneTec
                 // If a thumbnail named after the product code exists and differs from the current
                 // picture, the current thumbnail is deleted and the code-named one is shown
                 // instead. Otherwise the placeholder is shown with no file name.
-                if ((Product != null) && (Product.Code + ".jpg" != Product.PictureFileName) && (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Product.Code + ".jpg"))) && (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Product.PictureFileName))))
+                if ((Product != null) && (Product.Code + ".jpg" != Product.PictureFileName) && (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Product.Code + ".jpg"))) && (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Product.PictureFileName))))
                 {
-                    File.Delete(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Product.PictureFileName));
-                    pictureBox1.Image = Image.FromFile(Path.Combine(Path.Combine(Application.StartupPath, "Images\\Mini\\"), Product.Code + ".jpg"));
+                    File.Delete(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Product.PictureFileName));
+                    pictureBox1.Image = Image.FromFile(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Product.Code + ".jpg"));
                     pictureBox1.Tag = Product.Code + ".jpg";
                 }
                 else
@@ -713,18 +713,18 @@ namespace PelneTec
                     }
                     else
                     {
-                        if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images\\"), "no_photo.gif")))
+                        if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images/"), "no_photo.gif")))
                         {
-                            pictureBox1.Image = Image.FromFile(Path.Combine(Path.Combine(Application.StartupPath, "Images\\"), "no_photo.gif"));
+                            pictureBox1.Image = Image.FromFile(Path.Combine(Path.Combine(Application.StartupPath, "Images/"), "no_photo.gif"));
                         }
                         pictureBox1.Tag = null;
                     }
                 }
                 else
                 {
-                    if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images\\"), "no_photo.gif")))
+                    if (File.Exists(Path.Combine(Path.Combine(Application.StartupPath, "Images/"), "no_photo.gif")))
                     {
-                        pictureBox1.Image = Image.FromFile(Path.Combine(Path.Combine(Application.StartupPath, "Images\\"), "no_photo.gif"));
+                        pictureBox1.Image = Image.FromFile(Path.Combine(Path.Combine(Application.StartupPath, "Images/"), "no_photo.gif"));
                     }
                     pictureBox1.Tag = null;
                 }

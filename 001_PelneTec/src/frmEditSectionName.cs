@@ -58,7 +58,7 @@ namespace PelneTec
             {
                 // Only the file name is kept, so a picture with the same name already in Images is
                 // replaced.
-                string destImageFile = Path.Combine(Application.StartupPath, "Images\\" + new FileInfo(openFileDialog1.FileName).Name);
+                string destImageFile = Path.Combine(Application.StartupPath, "Images/" + new FileInfo(openFileDialog1.FileName).Name);
                 Image orgImage = Image.FromFile(openFileDialog1.FileName);
                 Image destImage;
                 // Only pictures wider or taller than the thumbnail settings are resized; smaller

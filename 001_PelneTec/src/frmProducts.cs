@@ -58,7 +58,7 @@ namespace PelneTec
         private void frmProducts_Load(object sender, EventArgs e)
         {
             ImageList image = new ImageList();
-            string path = Path.Combine(Application.StartupPath, "Images\\Mini\\");
+            string path = Path.Combine(Application.StartupPath, "Images/Mini/");
             String imgPath = null;
             try
             {

@@ -57,7 +57,7 @@ namespace MimeNo.Helpers
                         // segment as a local file name.
                         string filename = new FileInfo(pic.Replace("http://", "C:/")).Name;
                         // Pictures already stored as thumbnails are not downloaded again.
-                        if (!File.Exists(Path.Combine(Environment.CurrentDirectory, "images/Mini/") + filename))
+                        if (!File.Exists(Path.Combine(Environment.CurrentDirectory, "Images/Mini/") + filename))
                         {
                             MemoryStream oStream = new MemoryStream(DownloadData(pic));
 
@@ -76,7 +76,7 @@ namespace MimeNo.Helpers
                                 oNewImage = (Image)oBmp.Clone();
                             }
 
-                            oNewImage.Save(Path.Combine(Environment.CurrentDirectory, "images/Mini/") + filename);
+                            oNewImage.Save(Path.Combine(Environment.CurrentDirectory, "Images/Mini/") + filename);
 
                             oNewImage.Dispose();
                             oBmp.Dispose();

@@ -122,9 +122,8 @@ namespace MimeNo.Models
             set
             {
                 _pictureFileName = value;
-                // Images\Mini is built with a Windows separator, while ToDataTable checks
-                // "images/Mini".
-                this.MiniPictureFullName = Path.Combine(Path.Combine(Environment.CurrentDirectory, "Images\\Mini\\"), _pictureFileName);
+                // The thumbnail lives in Images/Mini, the folder ToDataTable checks too.
+                this.MiniPictureFullName = Path.Combine(Path.Combine(Environment.CurrentDirectory, "Images/Mini/"), _pictureFileName);
             }
         }
 

@@ -217,7 +217,7 @@ namespace MimeNo.Models
                 // Image is written only for a non-default picture name whose file exists.
                 // Otherwise it is left empty and the name is rebuilt from the code on load.
                 if (string.Compare(item.PictureFileName, item.Code + ".jpg", System.StringComparison.Ordinal) != 0
-                    && System.IO.File.Exists(Path.Combine(Path.Combine(Environment.CurrentDirectory, "images/Mini"), item.PictureFileName)))
+                    && System.IO.File.Exists(Path.Combine(Path.Combine(Environment.CurrentDirectory, "Images/Mini"), item.PictureFileName)))
                 {
                     row["Image"] = item.PictureFileName;
                 }
