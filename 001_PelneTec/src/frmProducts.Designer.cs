@@ -25,6 +25,8 @@ namespace PelneTec
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.btnUp = new System.Windows.Forms.Button();
+            this.btnDown = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.editerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ajouterUnProduitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -111,6 +113,20 @@ namespace PelneTec
             this.btnCancel.Tag = "0";
             this.toolTip1.SetToolTip(this.btnCancel, resources.GetString("btnCancel.ToolTip"));
             this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // btnUp
+            // 
+            resources.ApplyResources(this.btnUp, "btnUp");
+            this.btnUp.Name = "btnUp";
+            this.btnUp.UseVisualStyleBackColor = true;
+            this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
+            // 
+            // btnDown
+            // 
+            resources.ApplyResources(this.btnDown, "btnDown");
+            this.btnDown.Name = "btnDown";
+            this.btnDown.UseVisualStyleBackColor = true;
+            this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
             // 
             // menuStrip1
             // 
@@ -257,6 +273,8 @@ namespace PelneTec
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnUp);
+            this.Controls.Add(this.btnDown);
             this.Controls.Add(this.listView1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmProducts";
@@ -274,6 +292,8 @@ namespace PelneTec
         private CustomListView listView1;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnUp;
+        private System.Windows.Forms.Button btnDown;
         private System.Windows.Forms.ColumnHeader colPicture;
         private System.Windows.Forms.ColumnHeader colName;
         private System.Windows.Forms.ColumnHeader colShopStock;
