@@ -1,11 +1,11 @@
 namespace PelneTec
 {
     /// <summary>
-    /// Values follow declaration order, from Sold = 0 to SpecialProduct = 2.
+    /// Values follow declaration order, from Order = 0 to SpecialProduct = 2.
     /// </summary>
     public enum TypeReport
     {
-        Sold,
+        Order,
         Stock,
         SpecialProduct
     }

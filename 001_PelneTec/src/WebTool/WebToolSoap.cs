@@ -1,5 +1,6 @@
 namespace PelneTec.WebTool {
     using System.Data;
+    using MimeNo.WebTool;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
