@@ -29,13 +29,11 @@ namespace MimeNo.Helpers
 
             try
             {
-                // The client is disposed as soon as the async call starts, and every error is
-                // swallowed, so a failed load leaves no trace.
-                using (var oWebTool = new WebToolSoapClient())
-                {
-                    oWebTool.GetPicLibraryCompleted += WebToolGetPicLibraryCompleted;
-                    oWebTool.GetPicLibraryAsync();
-                }
+                // The client stays open for the async call (disposing it at once cancels the call
+                // under Mono), and every error is swallowed, so a failed load leaves no trace.
+                var oWebTool = new WebToolSoapClient();
+                oWebTool.GetPicLibraryCompleted += WebToolGetPicLibraryCompleted;
+                oWebTool.GetPicLibraryAsync();
             }
             catch
             {
