@@ -337,10 +337,11 @@ namespace PelneTec
 
         private void VersionCompleted(object sender, GetVersionCompletedEventArgs e)
         {
-            if (e.Error != null || e.Cancelled)
+            // The window may be closed before the service answers.
+            if (e.Error != null || e.Cancelled || IsDisposed)
                 return;
 
-            if (e.Result > Convert.ToInt32(Application.ProductVersion.Replace(".", "")) &&
+            if (e.Result > Convert.ToInt32(ProductVersion.Replace(".", "")) &&
                 MessageBox.Show(this, _trans[103], "Update", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, "WWUpdate.exe"), "/force"));

@@ -1,0 +1,172 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Threading;
+using System.Windows.Forms;
+using MimeNo;
+using Xunit;
+
+namespace PelneTec.Tests
+{
+    /// <summary>
+    /// The stand-in, started once as the README starts it, with its pictures and updates folders.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "webservices-" + Guid.NewGuid().ToString("N"));
+        private readonly Process _process;
+
+        public StandIn()
+        {
+            Directory.CreateDirectory(Folder);
+            var exe = Path.Combine(Tool.Folder, "WebServices.exe");
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" pictures updates") { WorkingDirectory = Folder, UseShellExecute = false });
+            WebServicesTests.WaitFor(() =>
+            {
+                using (var client = new System.Net.Sockets.TcpClient())
+                {
+                    try { client.Connect("127.0.0.1", 8731); return true; }
+                    catch (System.Net.Sockets.SocketException) { return false; }
+                }
+            });
+        }
+
+        public void Dispose()
+        {
+            _process.Kill();
+            _process.WaitForExit();
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    /// <summary>
+    /// The jobs that go through the web services, against the stand-in on 127.0.0.1.
+    /// </summary>
+    public class WebServicesTests : IClassFixture<StandIn>
+    {
+        private readonly string _services;
+
+        public WebServicesTests(StandIn standIn)
+        {
+            Tool.Reset();
+            _services = standIn.Folder;
+            foreach (var dir in new[] { "pictures", "updates", "program" })
+            {
+                if (Directory.Exists(Path.Combine(_services, dir)))
+                    Directory.Delete(Path.Combine(_services, dir), true);
+            }
+            Directory.CreateDirectory(Path.Combine(_services, "pictures"));
+            Directory.CreateDirectory(Path.Combine(_services, "updates"));
+            File.Delete(Log);
+        }
+
+        private string Log
+        {
+            get { return Path.Combine(_services, "WebServices_log.txt"); }
+        }
+
+        internal static void WaitFor(Func<bool> done)
+        {
+            for (var i = 0; i < 1200 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static void Picture(string file, int width, int height)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(width, height))
+            {
+                bitmap.SetResolution(96, 96);
+                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
+
+        /// <summary>
+        /// A PelneTec.exe that holds only its version, as a newer release for the updater.
+        /// </summary>
+        private static void NewerProgram(string folder)
+        {
+            var name = new AssemblyName("NewerVersion") { Version = new Version(9, 0, 0, 0) };
+            var assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(name, AssemblyBuilderAccess.Save, folder);
+            assembly.DefineVersionInfoResource("PelneTec", "9.0.0.0", "", "", "");
+            assembly.DefineDynamicModule("PelneTec.exe", "PelneTec.exe");
+            assembly.Save("PelneTec.exe");
+        }
+
+        [Fact]
+        public void StartLoadsThePictureLibraryAsThumbnails()
+        {
+            Picture(Path.Combine(_services, "pictures", "large.png"), 400, 300);
+            Picture(Path.Combine(_services, "pictures", "small.png"), 60, 40);
+            var mini = Path.Combine(Tool.Folder, "Images", "Mini");
+
+            using (Tool.OnDialog<frmRegister>(f => Tool.Click(f, "btnContinue")))
+            using (var main = new FrmMain(false))
+            {
+                main.Show();
+                WaitFor(() => Directory.Exists(mini) && Directory.GetFiles(mini).Length == 2);
+            }
+
+            using (var large = System.Drawing.Image.FromFile(Path.Combine(mini, "large.png")))
+                Assert.Equal(new System.Drawing.Size(150, 120), large.Size);
+            using (var small = System.Drawing.Image.FromFile(Path.Combine(mini, "small.png")))
+                Assert.Equal(new System.Drawing.Size(60, 40), small.Size);
+        }
+
+        [Fact]
+        public void LicenceServerRefusesAndTheCopyStaysATrial()
+        {
+            var license = new CheckLicense();
+            WaitFor(() => File.Exists(Log));
+
+            Assert.True(license.IsDemoVersion);
+            Assert.False(license.IsRegistered);
+            Assert.Equal(30, license.HowDaysTryingPeriodLeft + 1);
+            Assert.Contains("InsertLog WW", File.ReadAllText(Log));
+        }
+
+        [Fact]
+        public void StartOffersANewerVersion()
+        {
+            NewerProgram(Path.Combine(_services, "updates"));
+
+            using (Tool.OnDialog<frmRegister>(f => Tool.Click(f, "btnContinue")))
+            using (var main = new FrmMain(false))
+            using (Tool.OnMessage(DialogResult.No))
+            {
+                main.Show();
+                WaitFor(() => Tool.Said != null);
+                Assert.True(main.Visible);
+            }
+
+            Assert.Contains(Tools.GetTranslations()[103], Tool.Said);
+        }
+
+        [Fact]
+        public void UpdaterDownloadsTheNewerVersionIntoTheProgramFolder()
+        {
+            NewerProgram(Path.Combine(_services, "updates"));
+            Directory.CreateDirectory(Path.Combine(_services, "updates", "Images"));
+            File.WriteAllText(Path.Combine(_services, "updates", "Images", "new.txt"), "new");
+            var program = Path.Combine(_services, "program");
+            Directory.CreateDirectory(program);
+            var build = Path.Combine(Tool.Folder, "..", "..", "..", "..", "bin", "Debug");
+            foreach (var file in Directory.GetFiles(build, "System.*.dll").Concat(new[] { "WWUpdate.exe", "WWUpdate.exe.config", "PelneTec.exe" }))
+                File.Copy(Path.Combine(build, file), Path.Combine(program, Path.GetFileName(file)));
+
+            var updater = Process.Start(new ProcessStartInfo("mono", "WWUpdate.exe /force") { WorkingDirectory = program, UseShellExecute = false });
+            Assert.True(updater.WaitForExit(120000));
+
+            Assert.Equal("9.0.0.0", FileVersionInfo.GetVersionInfo(Path.Combine(program, "PelneTec.exe")).ProductVersion);
+            Assert.Equal("new", File.ReadAllText(Path.Combine(program, "Images", "new.txt")));
+            var log = File.ReadAllText(Path.Combine(program, "WWUpdate_log.txt"));
+            Assert.Contains("Downloaded PelneTec.exe", log);
+            Assert.Contains("Downloaded Images/new.txt", log);
+        }
+    }
+}
