@@ -40,6 +40,7 @@ namespace PelneTec.Tests
             Properties.Settings.Default.MeetingNumber = "1";
             Properties.Settings.Default.MeetingHour = "0";
             Properties.Settings.Default.SMTPSERVER = "";
+            Properties.Settings.Default.EMAILSSL = false;
             return Catalogue();
         }
 
@@ -61,6 +62,14 @@ namespace PelneTec.Tests
             sections.Add(new Product { Code = "GATEAU", Name = "Gâteau", Price = 3, SectionId = 2, Stock = 5, StockReal = 5, IsSpecial = true });
             sections.SaveListProductXml();
             return sections;
+        }
+
+        /// <summary>
+        /// A backup's temporary folder is named after the second, so two backups need two.
+        /// </summary>
+        public static void NextSecond()
+        {
+            System.Threading.Thread.Sleep(1000 - DateTime.Now.Millisecond);
         }
 
         public static T Field<T>(object target, string name)

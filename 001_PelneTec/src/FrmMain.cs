@@ -50,7 +50,7 @@ namespace PelneTec
             if (_isOpen)
             {
                 MessageBox.Show(this, _trans[100], Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Close();
+                CloseWhenShown();
                 return;
             }
 
@@ -89,7 +89,7 @@ namespace PelneTec
                     var result = frm.ShowDialog(this);
                     if (result != DialogResult.Ignore && result != DialogResult.OK)
                     {
-                        Close();
+                        CloseWhenShown();
                         return false;
                     }
                 }
@@ -98,6 +98,15 @@ namespace PelneTec
 
             ShowTrial();
             return true;
+        }
+
+        /// <summary>
+        /// Closing while the window is still being shown (in Load) throws under Mono, so the
+        /// close waits for the message loop.
+        /// </summary>
+        private void CloseWhenShown()
+        {
+            BeginInvoke(new MethodInvoker(Close));
         }
 
         private void ShowTrial()
