@@ -18,11 +18,7 @@ namespace PelneTec.Tests
         public ReportTests()
         {
             Tool.Reset();
-            using (Tool.OnDialog<frmRegister>(f => Tool.Click(f, "btnContinue")))
-            {
-                _main = new FrmMain(false);
-                _main.Show();
-            }
+            _main = Tool.StartMain();
             Sell("btnPayed", "COCA", "COCA", "CHIPS");
             Sell("btnBancontact", "EAU", "GATEAU");
         }

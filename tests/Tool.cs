@@ -65,6 +65,19 @@ namespace PelneTec.Tests
         }
 
         /// <summary>
+        /// Starts the main window as Program does, going on with the trial.
+        /// </summary>
+        public static FrmMain StartMain()
+        {
+            using (OnDialog<frmRegister>(f => Click(f, "btnContinue")))
+            {
+                var main = new FrmMain(false);
+                main.Show();
+                return main;
+            }
+        }
+
+        /// <summary>
         /// A backup's temporary folder is named after the second, so two backups need two.
         /// </summary>
         public static void NextSecond()

@@ -105,10 +105,8 @@ namespace PelneTec.Tests
             Picture(Path.Combine(_services, "pictures", "small.png"), 60, 40);
             var mini = Path.Combine(Tool.Folder, "Images", "Mini");
 
-            using (Tool.OnDialog<frmRegister>(f => Tool.Click(f, "btnContinue")))
-            using (var main = new FrmMain(false))
+            using (Tool.StartMain())
             {
-                main.Show();
                 WaitFor(() => Directory.Exists(mini) && Directory.GetFiles(mini).Length == 2);
             }
 
@@ -135,11 +133,9 @@ namespace PelneTec.Tests
         {
             NewerProgram(Path.Combine(_services, "updates"));
 
-            using (Tool.OnDialog<frmRegister>(f => Tool.Click(f, "btnContinue")))
-            using (var main = new FrmMain(false))
             using (Tool.OnMessage(DialogResult.No))
+            using (var main = Tool.StartMain())
             {
-                main.Show();
                 WaitFor(() => Tool.Said != null);
                 Assert.True(main.Visible);
             }
