@@ -60,6 +60,7 @@ namespace PelneTec
 
             LoadCatalogue();
             ShowMeeting();
+            ShowTicket();
 
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Images/Mini"));
             new LoadPictures(Settings.Default.ImageMini_Width, Settings.Default.ImageMini_Height);
