@@ -62,7 +62,7 @@ namespace PelneTec
             ShowMeeting();
             ShowTicket();
 
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Images/Mini"));
+            Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "Images/Mini"));
             new LoadPictures(Settings.Default.ImageMini_Width, Settings.Default.ImageMini_Height);
 
             try
