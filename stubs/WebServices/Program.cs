@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.ServiceModel;
-using System.Threading;
 
 namespace WebServices
 {
@@ -156,20 +155,11 @@ namespace WebServices
                 Console.Error.WriteLine("Usage: WebServices.exe PICTURES_FOLDER UPDATES_FOLDER");
                 Environment.Exit(2);
             }
-            using (Start(args[0], args[1], Path.Combine(Environment.CurrentDirectory, "WebServices_log.txt")))
-            {
-                Console.WriteLine("Web services on http://127.0.0.1:" + Port + "/ - stop with Ctrl+C");
-                Thread.Sleep(Timeout.Infinite);
-            }
-        }
-
-        public static IDisposable Start(string pictures, string updates, string log)
-        {
-            pictures = Path.GetFullPath(pictures);
-            updates = Path.GetFullPath(updates);
+            var pictures = Path.GetFullPath(args[0]);
+            var updates = Path.GetFullPath(args[1]);
             var files = "http://127.0.0.1:" + (Port + 1) + "/";
 
-            var host = new ServiceHost(new Services(pictures, updates, files, log));
+            var host = new ServiceHost(new Services(pictures, updates, files, Path.Combine(Environment.CurrentDirectory, "WebServices_log.txt")));
             host.AddServiceEndpoint(typeof(IWebTool), new BasicHttpBinding(), "http://127.0.0.1:" + Port + "/WebTool");
             host.AddServiceEndpoint(typeof(IWebServiceVersion), new BasicHttpBinding(), "http://127.0.0.1:" + Port + "/WebServiceVersion");
             host.Open();
@@ -177,29 +167,18 @@ namespace WebServices
             var listener = new HttpListener();
             listener.Prefixes.Add(files);
             listener.Start();
-            new Thread(() => Serve(listener, pictures, updates)) { IsBackground = true }.Start();
-
-            return new Stopper(host, listener);
+            Console.WriteLine("Web services on http://127.0.0.1:" + Port + "/ - stop with Ctrl+C");
+            Serve(listener, pictures, updates);
         }
 
+        /// <summary>
+        /// Serves the files of the pictures and updates folders, one request at a time.
+        /// </summary>
         private static void Serve(HttpListener listener, string pictures, string updates)
         {
-            while (listener.IsListening)
+            while (true)
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = listener.GetContext();
-                }
-                catch (HttpListenerException)
-                {
-                    return;
-                }
-                catch (ObjectDisposedException)
-                {
-                    return;
-                }
-
+                var context = listener.GetContext();
                 var path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/');
                 var root = path.StartsWith("pictures/") ? pictures : path.StartsWith("updates/") ? updates : null;
                 var file = root == null ? null : Path.Combine(root, path.Substring(path.IndexOf('/') + 1));
@@ -214,25 +193,6 @@ namespace WebServices
                     context.Response.StatusCode = 404;
                 }
                 context.Response.Close();
-            }
-        }
-
-        private class Stopper : IDisposable
-        {
-            private readonly ServiceHost _host;
-            private readonly HttpListener _listener;
-
-            public Stopper(ServiceHost host, HttpListener listener)
-            {
-                _host = host;
-                _listener = listener;
-            }
-
-            public void Dispose()
-            {
-                _listener.Stop();
-                _listener.Close();
-                _host.Close();
             }
         }
     }
