@@ -173,18 +173,31 @@ namespace PelneTec.Tests
         }
 
         [Fact]
-        public void ProductKeepsItsPictureFromTheLibrary()
+        public void ProductKeepsItsPictureFromAFileOrTheLibrary()
         {
-            var mini = Path.Combine(Tool.Folder, "Images", "Mini");
+            var images = Path.Combine(Tool.Folder, "Images");
+            var mini = Path.Combine(images, "Mini");
             Directory.CreateDirectory(mini);
+            File.Delete(Path.Combine(images, "bleu.jpg"));
             using (var bitmap = new Bitmap(150, 120))
                 bitmap.Save(Path.Combine(mini, "orange.png"), System.Drawing.Imaging.ImageFormat.Png);
+            // GDI+ writes a JPEG without a resolution unit (0 dpi when read), as ImageMagick does.
+            var photo = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Photos")).FullName, "Bleu.jpg");
+            using (var bitmap = new Bitmap(600, 400))
+                bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
             var product = _sections.GetProduct("EAU");
 
             using (var edit = new frmEdit(product, _sections, _trans, false))
             {
                 edit.Show();
-                using (Tool.OnDialog<FrmPicLibrary>(f => Tool.Find<FlowLayoutPanel>(f, "pnlPic").Controls.OfType<Button>().Single().PerformClick()))
+                using (Tool.OnFileDialog(photo))
+                    Tool.Call(edit, "chargerImageToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("bleu.jpg", Tool.Find<PictureBox>(edit, "pictureBox1").Tag);
+                Assert.True(File.Exists(Path.Combine(images, "bleu.jpg")));
+                using (var thumbnail = Image.FromFile(Path.Combine(mini, "bleu.jpg")))
+                    Assert.Equal(new Size(150, 120), thumbnail.Size);
+
+                using (Tool.OnDialog<FrmPicLibrary>(f => Tool.Find<FlowLayoutPanel>(f, "pnlPic").Controls.OfType<Button>().Single(b => b.Tag.ToString().EndsWith("orange.png")).PerformClick()))
                     Tool.Call(edit, "btnLibrary_Click", null, EventArgs.Empty);
                 Tool.Click(edit, "btnOK");
             }

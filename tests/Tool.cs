@@ -128,6 +128,21 @@ namespace PelneTec.Tests
 
         public static string Said { get; private set; }
 
+        /// <summary>
+        /// Answers the next file dialog (Mono's own window) as a user does: types the file's path
+        /// and clicks Open (or Save).
+        /// </summary>
+        public static IDisposable OnFileDialog(string file)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            return OnDialog(f => f.GetType().Name == "DialogForm", f =>
+            {
+                var dialog = f.GetType().GetField("owner", flags).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+            });
+        }
+
         private static IDisposable OnDialog(Func<Form, bool> match, Action<Form> act)
         {
             var before = Application.OpenForms.Cast<Form>().ToList();

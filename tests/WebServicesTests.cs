@@ -77,12 +77,16 @@ namespace PelneTec.Tests
             }
         }
 
+        /// <summary>
+        /// A PNG at 96 dpi, or a JPEG, which GDI+ writes without a resolution unit (0 dpi when
+        /// read), as ImageMagick does by default.
+        /// </summary>
         private static void Picture(string file, int width, int height)
         {
             using (var bitmap = new System.Drawing.Bitmap(width, height))
             {
                 bitmap.SetResolution(96, 96);
-                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                bitmap.Save(file, file.EndsWith(".jpg") ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Png);
             }
         }
 
@@ -103,17 +107,20 @@ namespace PelneTec.Tests
         {
             Picture(Path.Combine(_services, "pictures", "large.png"), 400, 300);
             Picture(Path.Combine(_services, "pictures", "small.png"), 60, 40);
+            Picture(Path.Combine(_services, "pictures", "bleu.jpg"), 600, 400);
             var mini = Path.Combine(Tool.Folder, "Images", "Mini");
 
             using (Tool.StartMain())
             {
-                WaitFor(() => Directory.Exists(mini) && Directory.GetFiles(mini).Length == 2);
+                WaitFor(() => Directory.Exists(mini) && Directory.GetFiles(mini).Length == 3);
             }
 
             using (var large = System.Drawing.Image.FromFile(Path.Combine(mini, "large.png")))
                 Assert.Equal(new System.Drawing.Size(150, 120), large.Size);
             using (var small = System.Drawing.Image.FromFile(Path.Combine(mini, "small.png")))
                 Assert.Equal(new System.Drawing.Size(60, 40), small.Size);
+            using (var blue = System.Drawing.Image.FromFile(Path.Combine(mini, "bleu.jpg")))
+                Assert.Equal(new System.Drawing.Size(150, 120), blue.Size);
         }
 
         [Fact]

@@ -148,8 +148,9 @@ namespace PelneTec
                 var button = new Button
                 {
                     Text = product.Name + Environment.NewLine + product.Price.ToString("0.00"),
-                    Width = Settings.Default.ImageMini_Width,
-                    Height = Settings.Default.ImageMini_Height,
+                    // Room for the border around the thumbnail and for the name and price below it.
+                    Width = Settings.Default.ImageMini_Width + 10,
+                    Height = Settings.Default.ImageMini_Height + 2 * Font.Height + 16,
                     TextImageRelation = TextImageRelation.ImageAboveText
                 };
                 if (File.Exists(product.MiniPictureFullName))

@@ -533,8 +533,10 @@ namespace PelneTec
                 {
                     Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Images/Mini/"));
                 }
-                // Lower-cased, so every stored copy gets a lower-case file name.
-                var fileNameImage = openFileDialog1.FileName.ToLower();
+                // The file is read from the path the dialog gave; its name is lower-cased, so
+                // every stored copy gets a lower-case file name.
+                var pickedFile = openFileDialog1.FileName;
+                var fileNameImage = pickedFile.ToLower();
 
                 var dirPicture = Path.GetDirectoryName(fileNameImage);
 
@@ -547,18 +549,18 @@ namespace PelneTec
                          StringComparison.InvariantCultureIgnoreCase) == -1)))
                 {
                     // Remembers the folder so the next file dialog opens there.
-                    Settings.Default.PicturesInitialDirectory = Path.GetDirectoryName(fileNameImage);
+                    Settings.Default.PicturesInitialDirectory = Path.GetDirectoryName(pickedFile);
                     Settings.Default.Save();
 
                     pictureBox1.Image.Dispose();
 
 
-                    var fi = new FileInfo(fileNameImage);
+                    var fi = new FileInfo(pickedFile);
                     var size = fi.Length;
                     Image imageLu;
                     // Image.FromFile keeps the file open until disposed. The thumbnail is built as
                     // an independent copy so the source can be released before it is copied.
-                    using (var img = Image.FromFile(fileNameImage))
+                    using (var img = Image.FromFile(pickedFile))
                     {
                         if (img.Width > ImageMiniWidth || img.Height > ImageMiniHeight)
                         {
@@ -582,7 +584,7 @@ namespace PelneTec
                         }
                         imageLu.Save(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Path.GetFileName(fileNameImage)));
 
-                        File.Copy(fileNameImage, Path.Combine(Path.Combine(Application.StartupPath, "Images"), Path.GetFileName(fileNameImage)), true);
+                        File.Copy(pickedFile, Path.Combine(Path.Combine(Application.StartupPath, "Images"), Path.GetFileName(fileNameImage)), true);
                     }
                     catch (Exception exception)
                     {
