@@ -215,6 +215,79 @@ namespace PelneTec.Tests
         }
 
         [Fact]
+        public void ProductWithAWrongPriceIsRefusedAndLeftUnchanged()
+        {
+            var product = _sections.GetProduct("EAU");
+            using (var edit = new frmEdit(product, _sections, _trans, false))
+            {
+                edit.Show();
+                Tool.Find<TextBox>(edit, "txtName").Text = "Eau plate";
+                Tool.Find<TextBox>(edit, "txtPrice").Text = "";
+                Tool.Click(edit, "btnOK");
+
+                Assert.Equal(DialogResult.None, edit.DialogResult);
+                Assert.Equal(_trans[13], Tool.Field<ErrorProvider>(edit, "errorProvider1").GetError(Tool.Find<Label>(edit, "lblPriceEuro")));
+            }
+            Assert.Equal("Eau", product.Name);
+            Assert.Equal(1.5, product.Price);
+        }
+
+        [Fact]
+        public void LinkAddedTwiceReopensAndSavesWithItsQuantity()
+        {
+            var product = _sections.GetProduct("EAU");
+            using (var edit = new frmEdit(product, _sections, _trans, false))
+            {
+                edit.Show();
+                var links = Tool.Find<ComboBox>(edit, "combLinkStock");
+                links.SelectedItem = links.Items.Cast<ListItem>().Single(i => i.Value == "COCA");
+                Tool.Click(edit, "btnAdd");
+                Tool.Click(edit, "btnAdd");
+                Tool.Click(edit, "btnOK");
+            }
+            using (var edit = new frmEdit(product, _sections, _trans, false))
+            {
+                edit.Show();
+                Assert.Equal("2", Tool.Find<ListView>(edit, "listStock").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                Tool.Click(edit, "btnOK");
+            }
+            _sections.SaveListProductXml();
+
+            Assert.Equal(new[] { "COCA", "COCA" }, SavedCatalogue().GetProduct("EAU").LinkStock);
+        }
+
+        [Fact]
+        public void ProductMovedToAnotherSectionLeavesItsOldOne()
+        {
+            _sections.Add(new Section { Id = 3, Name = "Glaces", Lang = "FR", Order = 3, Image = "no_photo.gif", Products = new ProductCollection() });
+            using (var products = new frmProducts(_sections, _trans, false))
+            {
+                products.Show();
+                Tool.Find<ListView>(products, "listView1").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "EAU").Selected = true;
+                using (Tool.OnDialog<frmEdit>(f =>
+                {
+                    var sections = Tool.Find<ComboBox>(f, "combCategory");
+                    sections.SelectedItem = sections.Items.Cast<ListItem>().Single(i => i.Name == "Glaces");
+                    Tool.Click(f, "btnOK");
+                }))
+                {
+                    Tool.Call(products, "listView1_DoubleClick", null, EventArgs.Empty);
+                }
+            }
+            Assert.Equal(new[] { "COCA", "PACK" }, _sections["1"].Products.Select(p => p.Code));
+            Assert.Equal("EAU", _sections["3"].Products.Single().Code);
+
+            using (var frm = new frmEditSection(_trans, _sections))
+            {
+                frm.Show();
+                Tool.Find<ListView>(frm, "listSections").Items.Cast<ListViewItem>().Single(i => i.Text == "Glaces").Selected = true;
+                using (Tool.OnMessage())
+                    Tool.Call(frm, "toolStripBtnDelete_Click", null, EventArgs.Empty);
+                Assert.Equal(_trans[65], Tool.Said);
+            }
+        }
+
+        [Fact]
         public void SectionIsAddedAndCannotBeDeletedWhileItHoldsProducts()
         {
             using (var frm = new frmEditSection(_trans, _sections))

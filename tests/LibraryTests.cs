@@ -94,7 +94,8 @@ namespace PelneTec.Tests
                 {
                     Code = "A", Name = "Pack", Price = 5, PromoPrice = 4, IsCampaign = true, SectionId = 2, Stock = 3, StockReal = 7,
                     LinkStock = new List<string> { "B", "B" }, IsSpecial = true, BarCode = "0123", IsPayByBancontact = true,
-                    DateBought = new DateTime(2026, 12, 1, 10, 30, 0), DateEndPromoOrCampaign = new DateTime(2026, 12, 31)
+                    DateBought = new DateTime(2026, 12, 1, 10, 30, 0), DateEndPromoOrCampaign = new DateTime(2026, 12, 31),
+                    PeremptionDate = new DateTime(2027, 1, 15)
                 }
             };
             products.Save(file);
@@ -105,6 +106,7 @@ namespace PelneTec.Tests
                 new object[] { read.Code, read.Name, read.Price, read.PromoPrice, read.IsCampaign, read.SectionId, read.Stock, read.StockReal, read.LinkedStockByIdToString, read.IsSpecial, read.BarCode, read.IsPayByBancontact });
             Assert.Equal(new DateTime(2026, 12, 1, 10, 30, 0), read.DateBought);
             Assert.Equal(new DateTime(2026, 12, 31), read.DateEndPromoOrCampaign);
+            Assert.Equal(new DateTime(2027, 1, 15), read.PeremptionDate);
 
             new ProductCollection().Save(file);
             Assert.Null(new DbLayer().FillProducts(file));

@@ -178,7 +178,7 @@ namespace PelneTec
             // The save goes ahead only when every error string read here is empty. The calls above
             // refresh each of these entries first.
             if (errorProvider1.GetError(txtCode) + errorProvider1.GetError(combCategory)
-                + errorProvider1.GetError(txtName) + errorProvider1.GetError(txtPrice)
+                + errorProvider1.GetError(txtName) + errorProvider1.GetError(lblPriceEuro)
                 + errorProvider1.GetError(txtStock) + errorProvider1.GetError(txtRealStock)
                 + errorProvider1.GetError(txtPromoPrice) == "")
             {

@@ -205,6 +205,8 @@ namespace PelneTec
 
         private void OpenFormEdit(frmEdit frm, Product currentProduct)
         {
+            // frmEdit changes the product itself, so its section is kept from before.
+            var oldSectionId = currentProduct?.SectionId;
             frm.ShowDialog(this);
 
             Product currentProd = null;
@@ -219,7 +221,7 @@ namespace PelneTec
                     // When the code already exists, the product is replaced in place if the
                     // section is unchanged. Otherwise it is removed from the old section and added
                     // to the new one.
-                    if (currentProduct.SectionId == currentProd.SectionId)
+                    if (oldSectionId == currentProd.SectionId)
                     {
                         _sectionCollection[currentProd.SectionId.ToString()].Products[currentProd.Code] = currentProd;
                     } else

@@ -174,6 +174,15 @@ namespace MimeNo.DataLayer
                 }
             }
 
+            if (oRow.Table.Columns.Contains("PeremptionDate"))
+            {
+                if (oRow["PeremptionDate"] != DBNull.Value && oRow["PeremptionDate"].ToString() != "")
+                {
+                    // Read in the format ToDataTable writes it.
+                    oResult.PeremptionDate = DateTime.ParseExact((string)oRow["PeremptionDate"], "yyyy/MM/dd", null);
+                }
+            }
+
 
             return oResult;
         }
