@@ -60,6 +60,8 @@ namespace PelneTec.Tests
                     AssertLaidOut(form);
                     Assert.All(Descendants(form).OfType<ButtonBase>(),
                         b => Assert.True(b.Text != "" || b.Image != null, form.Name + "." + b.Name + " shows nothing"));
+                    Assert.All(Descendants(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Where(i => i.DisplayStyle == ToolStripItemDisplayStyle.Image),
+                        i => Assert.True(i.Image != null, form.Name + "." + i.Name + " shows nothing"));
                 }
             }
 

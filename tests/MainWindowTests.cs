@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MimeNo.DataLayer;
 using MimeNo.Models;
+using MimeNo.Services;
 using Xunit;
 
 namespace PelneTec.Tests
@@ -223,6 +225,39 @@ namespace PelneTec.Tests
             var order = Order.GetUniqueDateOrders().Single();
             Assert.Equal("7", order.MeetingNumber);
             Assert.Equal("14", order.MeetingHour);
+        }
+
+        [Fact]
+        public void OrdersDialogClosesAndTheTillGoesOn()
+        {
+            Tool.NextSecond();
+            using (Tool.OnDialog<frmOrder>(f => Tool.Click(f, "btnOK")))
+                Tool.Call(_main, "mnuOrders_Click", null, EventArgs.Empty);
+
+            // Under Mono a modal dialog disables its owner's window, not its Enabled property.
+            var xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Assert.True((bool)xplat.GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, new object[] { _main.Handle }));
+        }
+
+        [Fact]
+        public void RestoreOfAnExportWithAnEmptyFolderReloadsTheCatalogue()
+        {
+            var zip = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
+            Assert.Empty(Directory.GetFiles(Path.Combine(Tool.Folder, "Images", "Mini")));
+            Tool.NextSecond();
+            Backup.Export(zip);
+            ClickSection("Boissons");
+            ClickProduct("Coca");
+            Pay("btnPayed");
+            Assert.Equal(9, Sections.GetProduct("COCA").Stock);
+
+            using (Tool.OnMessage())
+            using (Tool.OnFileDialog(zip))
+                Tool.Call(_main, "mnuRestore_Click", null, EventArgs.Empty);
+            File.Delete(zip);
+
+            Assert.Null(Tool.Said);
+            Assert.Equal(10, Sections.GetProduct("COCA").Stock);
         }
     }
 }

@@ -68,9 +68,9 @@ namespace PelneTec.Tests
             get { return Path.Combine(_services, "WebServices_log.txt"); }
         }
 
-        internal static void WaitFor(Func<bool> done)
+        internal static void WaitFor(Func<bool> done, int times = 1200)
         {
-            for (var i = 0; i < 1200 && !done(); i++)
+            for (var i = 0; i < times && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
@@ -91,13 +91,13 @@ namespace PelneTec.Tests
         }
 
         /// <summary>
-        /// A PelneTec.exe that holds only its version, as a newer release for the updater.
+        /// A PelneTec.exe that holds only its version, as a release for the updater.
         /// </summary>
-        private static void NewerProgram(string folder)
+        private static void NewerProgram(string folder, string version = "9.0.0.0")
         {
-            var name = new AssemblyName("NewerVersion") { Version = new Version(9, 0, 0, 0) };
+            var name = new AssemblyName("NewerVersion") { Version = new Version(version) };
             var assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(name, AssemblyBuilderAccess.Save, folder);
-            assembly.DefineVersionInfoResource("PelneTec", "9.0.0.0", "", "", "");
+            assembly.DefineVersionInfoResource("PelneTec", version, "", "", "");
             assembly.DefineDynamicModule("PelneTec.exe", "PelneTec.exe");
             assembly.Save("PelneTec.exe");
         }
@@ -136,8 +136,19 @@ namespace PelneTec.Tests
         }
 
         [Fact]
-        public void StartOffersANewerVersion()
+        public void StartOffersOnlyANewerVersion()
         {
+            // The program's own version (its Application.ProductVersion) is not offered again.
+            NewerProgram(Path.Combine(_services, "updates"), typeof(FrmMain).Assembly.GetName().Version.ToString());
+            using (Tool.OnMessage(DialogResult.No))
+            using (Tool.StartMain())
+            {
+                using (var client = new WebServiceVersion.WebServiceVersionSoapClient())
+                    Assert.Equal(typeof(FrmMain).Assembly.GetName().Version.ToString(), client.GetVersionString("PelneTec"));
+                WaitFor(() => Tool.Said != null, 40);
+            }
+            Assert.Null(Tool.Said);
+
             NewerProgram(Path.Combine(_services, "updates"));
 
             using (Tool.OnMessage(DialogResult.No))

@@ -352,7 +352,7 @@ namespace PelneTec
             if (e.Error != null || e.Cancelled || IsDisposed)
                 return;
 
-            if (e.Result > Convert.ToInt32(ProductVersion.Replace(".", "")) &&
+            if (e.Result > Convert.ToInt32(Application.ProductVersion.Replace(".", "")) &&
                 MessageBox.Show(this, _trans[103], "Update", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, "WWUpdate.exe"), "/force"));

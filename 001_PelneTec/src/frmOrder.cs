@@ -282,7 +282,7 @@ namespace PelneTec
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void frmOrder_Load(object sender, EventArgs e)

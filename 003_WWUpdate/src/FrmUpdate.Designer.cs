@@ -78,7 +78,7 @@ namespace WWUpdate
       Name = "FrmUpdate";
       StartPosition = FormStartPosition.CenterScreen;
       Text = "Update";
-      Load += frmUpdate_Load;
+      Shown += frmUpdate_Load;
       ResumeLayout(false);
     }
 

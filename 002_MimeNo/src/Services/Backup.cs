@@ -154,6 +154,11 @@ namespace MimeNo.Services
                             continue;
                         }
                         Directory.CreateDirectory(Path.GetDirectoryName(destination));
+                        // A folder entry (an empty folder) only makes its folder.
+                        if (entry.Name == "")
+                        {
+                            continue;
+                        }
                         entry.ExtractToFile(destination, true);
                         _log.Trace("Creating " + destination + " successfully.");
                     }
