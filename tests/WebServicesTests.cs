@@ -143,6 +143,7 @@ namespace PelneTec.Tests
             using (Tool.OnMessage(DialogResult.No))
             using (Tool.StartMain())
             {
+                // Once this call is answered, the program's earlier one has been answered too.
                 using (var client = new WebServiceVersion.WebServiceVersionSoapClient())
                     Assert.Equal(typeof(FrmMain).Assembly.GetName().Version.ToString(), client.GetVersionString("PelneTec"));
                 WaitFor(() => Tool.Said != null, 40);
