@@ -214,22 +214,26 @@ namespace PelneTec.Tests
             }
         }
 
-        [Fact]
-        public void ProductWithAWrongPriceIsRefusedAndLeftUnchanged()
+        [Theory]
+        [InlineData(false, "txtPrice", "lblPriceEuro", 13)]
+        [InlineData(true, "txtPromoPrice", "lblPromoEuroSign", 16)]
+        public void ProductWithAWrongPriceIsRefusedAndLeftUnchanged(bool promo, string price, string errorLabel, int error)
         {
             var product = _sections.GetProduct("EAU");
             using (var edit = new frmEdit(product, _sections, _trans, false))
             {
                 edit.Show();
                 Tool.Find<TextBox>(edit, "txtName").Text = "Eau plate";
-                Tool.Find<TextBox>(edit, "txtPrice").Text = "";
+                Tool.Find<CheckBox>(edit, "chkPromoArticle").Checked = promo;
+                Tool.Find<TextBox>(edit, price).Text = "";
                 Tool.Click(edit, "btnOK");
 
                 Assert.Equal(DialogResult.None, edit.DialogResult);
-                Assert.Equal(_trans[13], Tool.Field<ErrorProvider>(edit, "errorProvider1").GetError(Tool.Find<Label>(edit, "lblPriceEuro")));
+                Assert.Equal(_trans[error], Tool.Field<ErrorProvider>(edit, "errorProvider1").GetError(Tool.Find<Label>(edit, errorLabel)));
             }
             Assert.Equal("Eau", product.Name);
             Assert.Equal(1.5, product.Price);
+            Assert.False(product.IsPromo);
         }
 
         [Fact]

@@ -154,12 +154,18 @@ namespace PelneTec.Tests
             var zip = Path.Combine(Tool.Folder, "Backup.zip");
             File.Delete(zip);
 
+            var license = Path.Combine(Tool.Folder, "License");
+            File.WriteAllText(license, "<NewDataSet />");
+
             Tool.NextSecond();
             Assert.False(Backup.Export(zip).IsError);
             Directory.Delete(OrdersFolder, true);
             File.Delete(Path.Combine(Tool.Folder, "ListProducts.xml"));
+            File.Delete(license);
             Assert.False(Backup.ExtractZip(zip, Tool.Folder).IsError);
 
+            Assert.True(File.Exists(license));
+            File.Delete(license);
             Assert.True(File.Exists(Path.Combine(Tool.Folder, "ListProducts.xml")));
             Assert.Single(Directory.GetFiles(OrdersFolder));
             Assert.True(Backup.Export(zip).IsError);

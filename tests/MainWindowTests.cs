@@ -69,8 +69,9 @@ namespace PelneTec.Tests
         [Fact]
         public void StartShowsTheSectionsAndTheirProducts()
         {
-            var sections = Tool.Find<FlowLayoutPanel>(_main, "pnlSections").Controls.Cast<Button>().Select(b => b.Text);
-            Assert.Equal(new[] { "Boissons", "Snacks" }, sections);
+            var sections = Tool.Find<FlowLayoutPanel>(_main, "pnlSections").Controls.Cast<Button>();
+            Assert.Equal(new[] { "Boissons", "Snacks" }, sections.Select(b => b.Text));
+            Assert.All(sections, b => Assert.Equal(48, b.Image.Width));
 
             ClickSection("Boissons");
             var products = Tool.Find<FlowLayoutPanel>(_main, "pnlProducts").Controls.Cast<Button>().Select(b => b.Text.Split('\n')[0].Trim());

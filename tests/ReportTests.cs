@@ -102,7 +102,7 @@ namespace PelneTec.Tests
             });
             try
             {
-                System.Threading.Thread.Sleep(1500);
+                WebServicesTests.WaitForServer(2525);
                 Report("mnuReportOrder_Click", f =>
                 {
                     Tool.Find<TextBox>(f, "txtEmail").Text = "treasurer@example.org";

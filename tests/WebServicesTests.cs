@@ -24,14 +24,7 @@ namespace PelneTec.Tests
             Directory.CreateDirectory(Folder);
             var exe = Path.Combine(Tool.Folder, "WebServices.exe");
             _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" pictures updates") { WorkingDirectory = Folder, UseShellExecute = false });
-            WebServicesTests.WaitFor(() =>
-            {
-                using (var client = new System.Net.Sockets.TcpClient())
-                {
-                    try { client.Connect("127.0.0.1", 8731); return true; }
-                    catch (System.Net.Sockets.SocketException) { return false; }
-                }
-            });
+            WebServicesTests.WaitForServer(8731);
         }
 
         public void Dispose()
@@ -75,6 +68,21 @@ namespace PelneTec.Tests
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
+        }
+
+        /// <summary>
+        /// Until a server on 127.0.0.1 accepts a connection on the port.
+        /// </summary>
+        internal static void WaitForServer(int port)
+        {
+            WaitFor(() =>
+            {
+                using (var client = new System.Net.Sockets.TcpClient())
+                {
+                    try { client.Connect("127.0.0.1", port); return true; }
+                    catch (System.Net.Sockets.SocketException) { return false; }
+                }
+            });
         }
 
         /// <summary>

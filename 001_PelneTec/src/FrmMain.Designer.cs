@@ -226,7 +226,7 @@ namespace PelneTec
       pnlSections.Dock = DockStyle.Left;
       pnlSections.FlowDirection = FlowDirection.TopDown;
       pnlSections.Name = "pnlSections";
-      pnlSections.Size = new Size(170, 500);
+      pnlSections.Size = new Size(185, 500);
       pnlSections.WrapContents = false;
       // 
       // pnlProducts

@@ -132,7 +132,14 @@ namespace PelneTec
             foreach (var section in _sections)
             {
                 var id = section.Id;
-                var button = new Button { Text = section.Name, Width = pnlSections.Width - 25, Height = 60 };
+                var button = new Button { Text = section.Name, Width = pnlSections.Width - 25, Height = 60, TextImageRelation = TextImageRelation.ImageAboveText };
+                // frmEditSectionName keeps the section's picture in Images, at most the thumbnail's size.
+                var picture = Path.Combine(Application.StartupPath, "Images/" + section.Image);
+                if (File.Exists(picture))
+                {
+                    button.Image = Image.FromFile(picture);
+                    button.Height = button.Image.Height + Font.Height + 16;
+                }
                 button.Click += (s, e) => SectionClick(id);
                 pnlSections.Controls.Add(button);
             }

@@ -50,8 +50,8 @@ namespace PelneTec
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.pnlPic);
+            this.Controls.Add(this.lblMessage);
             this.DoubleBuffered = true;
             this.Name = "FrmPicLibrary";
             this.ShowInTaskbar = false;

@@ -26,7 +26,11 @@ namespace PelneTec
 
             foreach (Process process in Process.GetProcesses())
             {
-                if (process.ProcessName.Equals("PelneTec", StringComparison.InvariantCultureIgnoreCase) &&
+                string name;
+                // A process that has ended since the list was taken is not a running PelneTec.
+                try { name = process.ProcessName; }
+                catch (InvalidOperationException) { continue; }
+                if (name.Equals("PelneTec", StringComparison.InvariantCultureIgnoreCase) &&
                     process.Id != Process.GetCurrentProcess().Id)
                 {
                     isOpen = true;

@@ -180,7 +180,7 @@ namespace PelneTec
             if (errorProvider1.GetError(txtCode) + errorProvider1.GetError(combCategory)
                 + errorProvider1.GetError(txtName) + errorProvider1.GetError(lblPriceEuro)
                 + errorProvider1.GetError(txtStock) + errorProvider1.GetError(txtRealStock)
-                + errorProvider1.GetError(txtPromoPrice) == "")
+                + errorProvider1.GetError(lblPromoEuroSign) == "")
             {
                 Product.IsProduct = true;
                 Product.Name = txtName.Text;

@@ -41,7 +41,10 @@ namespace WWUpdate
       var aProc = Process.GetProcesses();
       foreach (var t in aProc)
       {
-        var sProc = t.ProcessName;
+        string sProc;
+        // A process that has ended since the list was taken is not a running PelneTec.
+        try { sProc = t.ProcessName; }
+        catch (InvalidOperationException) { continue; }
         sProc = sProc.ToLower();
         if (string.Compare(sProc, _procName.ToLower(), StringComparison.Ordinal) != 0) continue;
         serviceRunning = true;

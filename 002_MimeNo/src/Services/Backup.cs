@@ -49,9 +49,9 @@ namespace MimeNo.Services
             {
                 File.Copy(Path.Combine(Environment.CurrentDirectory, "ListProducts.xml"), Path.Combine(tempdir, "ListProducts.xml"));
             }
-            if (File.Exists(Path.Combine(Environment.CurrentDirectory, "Licence")))
+            if (File.Exists(Path.Combine(Environment.CurrentDirectory, "License")))
             {
-                File.Copy(Path.Combine(Environment.CurrentDirectory, "Licence"), Path.Combine(tempdir, "Licence"));
+                File.Copy(Path.Combine(Environment.CurrentDirectory, "License"), Path.Combine(tempdir, "License"));
             }
 
             if (Directory.Exists(Path.Combine(Environment.CurrentDirectory, "Orders")))
