@@ -5,6 +5,7 @@ using System.Text;
 using System.IO;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using WWUpdate.Properties;
 using WWUpdate.WebService;
@@ -105,8 +106,10 @@ namespace WWUpdate
             {
                 var ws = new WebServiceVersionSoapClient();
 
-                var serviceVersionInt = ws.GetVersion(_softName);
-                var serviceVersionString = ws.GetVersionString(_softName);
+                // The service is called off the UI thread: under Mono a call made on it can wait
+                // for its own answer, which is posted back to that blocked thread, until it times out.
+                var serviceVersionInt = Task.Run(() => ws.GetVersion(_softName)).GetAwaiter().GetResult();
+                var serviceVersionString = Task.Run(() => ws.GetVersionString(_softName)).GetAwaiter().GetResult();
                 if (serviceVersionInt != -1)
                 {
                     // check current version and if a new version exists, download it
@@ -136,7 +139,7 @@ namespace WWUpdate
         {
             var ws = new WebServiceVersionSoapClient();
 
-            var ds = ws.GetUpdateXmlFile(_softName);
+            var ds = Task.Run(() => ws.GetUpdateXmlFile(_softName)).GetAwaiter().GetResult();
 
             if (ds == null) return;
             if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0) return;
