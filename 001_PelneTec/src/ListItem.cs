@@ -1,23 +1,14 @@
+using MimeNo.Models;
+
 namespace PelneTec
 {
     /// <summary>
-    /// A combo box entry: the name shown and the value behind it.
+    /// A combo box entry of frmEdit: the library's ComboItem, a name shown and the value behind it.
     /// </summary>
-    public class ListItem
+    public class ListItem : ComboItem
     {
-        public ListItem(string name, string value)
+        public ListItem(string name, string value) : base(name, value)
         {
-            Name = name;
-            Value = value;
-        }
-
-        public string Name { get; set; }
-
-        public string Value { get; set; }
-
-        public override string ToString()
-        {
-            return Name;
         }
     }
 }
