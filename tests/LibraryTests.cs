@@ -73,13 +73,14 @@ namespace PelneTec.Tests
             var today = DateTime.Today.ToString("yyyy-MM-dd");
             WriteOrder(Order.ConstructFileName(today, "10-00-00", "1", "0"), new Product { Code = "A" });
             WriteOrder(Order.ConstructFileName(today, "11-00-00", "1", "0"), new Product { Code = "B" }, new Product { Code = "C" });
+            WriteOrder(Order.ConstructFileName(today, "12-00-00", "1", "14"), new Product { Code = "E" });
             WriteOrder(Order.ConstructFileName("2020-03-05", "10-00-00", "9", "0"), new Product { Code = "D" });
 
             Order.CleanUp();
 
-            var current = Order.GetUniqueDateOrders().Single();
-            Assert.Equal(3, new DbLayer().FillProducts(Path.Combine(OrdersFolder, current.File)).Count);
-            Assert.Single(Directory.GetFiles(OrdersFolder));
+            var current = Order.GetUniqueDateOrders().ToDictionary(o => o.MeetingHour, o => new DbLayer().FillProducts(Path.Combine(OrdersFolder, o.File)).Count);
+            Assert.Equal(new Dictionary<string, int> { { "0", 3 }, { "14", 1 } }, current);
+            Assert.Equal(2, Directory.GetFiles(OrdersFolder).Length);
             Assert.True(File.Exists(Path.Combine(OrdersFolder, "Old", "2020-03", "9_2020-03-05_10-00-00_0_order.xml")));
             Assert.Single(Order.GetOldMonth());
         }
@@ -135,15 +136,18 @@ namespace PelneTec.Tests
         public void CsvIsWrittenReadAndSplit()
         {
             var file = Path.Combine(Tool.Folder, "export.csv");
-            var csv = CsvHelper.ExportDataToCsv(CsvHelper.ToDataTable(new[] { new Product { Code = "A", Name = "Coca; light", Price = 2 } }), ";");
+            var csv = CsvHelper.ExportDataToCsv(CsvHelper.ToDataTable(new[] { new Product { Code = "A", Name = "Coca; \"light\"", Price = 2 } }), ";");
             File.WriteAllText(file, csv);
 
             Assert.Equal(';', CsvHelper.DetectSeparator(file, 2, new[] { ',', ';', '\t' }));
             var table = CsvHelper.ReadCsv(file);
             Assert.Equal("Coca; light", table.Rows[0]["Name"]);
             Assert.Equal("A", table.Rows[0]["Code"]);
+            Assert.Equal("False", table.Rows[0]["IsFreeProduct"]);
             Assert.Equal(new[] { "a", "b c", "d" }, CsvHelper.SplitLine("\"a\";\"b c\";\"d\"", ";"));
+            Assert.Equal(new[] { "a", "2,5", "7", "b" }, CsvHelper.SplitLine("\"a\";2,5;7;\"b\"", ";"));
             Assert.Equal(new[] { "a", "b" }, CsvHelper.SplitLine("a,b", ","));
+            Assert.Equal(new[] { "a", "b" }, CsvHelper.SplitLine("a|b", "|"));
             Assert.Empty(CsvHelper.ReadCsv(Path.Combine(Tool.Folder, "ListProducts.xml")).Columns);
         }
 
@@ -198,6 +202,11 @@ namespace PelneTec.Tests
         public void CatalogueLooksUpProductsByCodesAndRenamesCodesOnOrders()
         {
             var sections = Tool.Catalogue();
+            sections[0].Version = "3";
+            sections.SaveListProductXml();
+            var dataSet = new System.Data.DataSet("Data");
+            dataSet.ReadXml(Path.Combine(Tool.Folder, "ListProducts.xml"), System.Data.XmlReadMode.ReadSchema);
+            Assert.Equal(new[] { "3", null }, new SectionCollection().Fill(dataSet).Select(s => s.Version));
             Assert.Equal(new[] { "Chips", "Coca" }, sections.GetProducts("FR", new List<string> { "COCA", "CHIPS", "NONE" }).Select(p => p.Name));
             Assert.Null(sections.GetProducts("NL", new List<string> { "COCA" }));
 

@@ -88,7 +88,8 @@ namespace MimeNo
                                 }
                                 else
                                 {
-                                    str.Append(Regex.Replace(Convert.ToString(dr[col.ColumnName]), @"(\r\n|\r|\n)", " "));
+                                    // A quote inside the value is doubled, so the field stays quoted as a whole.
+                                    str.Append(Regex.Replace(Convert.ToString(dr[col.ColumnName]), @"(\r\n|\r|\n)", " ").Replace("\"", "\"\""));
                                 }
                             }
                         }
@@ -189,7 +190,9 @@ namespace MimeNo
                 var s = line.Trim();
                 if (s.StartsWith("\""))
                 {
-                    string[] dc = Regex.Split(s, separator + "\\s*\"");
+                    // Splits only at separators outside quotes (an even number of quotes follows),
+                    // so unquoted fields are split off too.
+                    string[] dc = Regex.Split(s, Regex.Escape(separator) + "\\s*(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
                     rv = new string[dc.Length];
                     for (int i = 0; i < dc.Length; i++)
                     {
@@ -199,7 +202,7 @@ namespace MimeNo
                 }
                 else
                 {
-                    rv = Regex.Split(s, separator);
+                    rv = Regex.Split(s, Regex.Escape(separator));
                 }
             }
 

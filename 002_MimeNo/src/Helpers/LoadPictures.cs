@@ -30,7 +30,8 @@ namespace MimeNo.Helpers
             try
             {
                 // The client stays open for the async call (disposing it at once cancels the call
-                // under Mono), and every error is swallowed, so a failed load leaves no trace.
+                // under Mono), and an error of the call is swallowed, so a failed call leaves no
+                // trace; a picture that fails is logged.
                 var oWebTool = new WebToolSoapClient();
                 oWebTool.GetPicLibraryCompleted += WebToolGetPicLibraryCompleted;
                 oWebTool.GetPicLibraryAsync();
@@ -57,28 +58,35 @@ namespace MimeNo.Helpers
                         // Pictures already stored as thumbnails are not downloaded again.
                         if (!File.Exists(Path.Combine(Environment.CurrentDirectory, "Images/Mini/") + filename))
                         {
-                            MemoryStream oStream = new MemoryStream(DownloadData(pic));
-
-                            Image oBmp = Image.FromStream(oStream);
-
-                            Image oNewImage;
-
-                            // Only images larger than the limit on either side are resized;
-                            // smaller ones are saved as a copy.
-                            if (oBmp.Width > this._imageMiniWidth || oBmp.Height > _imageMiniHeight)
+                            // A picture that fails is logged and the next one is loaded.
+                            try
                             {
-                                oNewImage = Common.ResizeBitmap(oBmp, this._imageMiniWidth, _imageMiniHeight);
+                                using (MemoryStream oStream = new MemoryStream(DownloadData(pic)))
+                                using (Image oBmp = Image.FromStream(oStream))
+                                {
+                                    Image oNewImage;
+
+                                    // Only images larger than the limit on either side are resized;
+                                    // smaller ones are saved as a copy.
+                                    if (oBmp.Width > this._imageMiniWidth || oBmp.Height > _imageMiniHeight)
+                                    {
+                                        oNewImage = Common.ResizeBitmap(oBmp, this._imageMiniWidth, _imageMiniHeight);
+                                    }
+                                    else
+                                    {
+                                        oNewImage = (Image)oBmp.Clone();
+                                    }
+
+                                    using (oNewImage)
+                                    {
+                                        oNewImage.Save(Path.Combine(Environment.CurrentDirectory, "Images/Mini/") + filename);
+                                    }
+                                }
                             }
-                            else
+                            catch (Exception ex)
                             {
-                                oNewImage = (Image)oBmp.Clone();
+                                logger.Warn(ex, "Picture " + pic);
                             }
-
-                            oNewImage.Save(Path.Combine(Environment.CurrentDirectory, "Images/Mini/") + filename);
-
-                            oNewImage.Dispose();
-                            oBmp.Dispose();
-                            oStream.Close();
                         }
                     }
                 }

@@ -71,10 +71,9 @@ namespace MimeNo.Models
             {
 
                 var data = new ProductCollection();
-                // When MeetingHour is "0", the pattern has no meeting-hour segment and so matches
-                // every file of that meeting and date. Each matched file is deleted as soon as it
-                // has been loaded.
-                foreach (var fileName in Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "Orders"), order.MeetingNumber + "_" + order.Date + "_*_" + (order.MeetingHour != "0" ? order.MeetingHour + "_" : "") + "*.xml"))
+                // The pattern matches the files of that meeting, date and meeting hour only. Each
+                // matched file is deleted as soon as it has been loaded.
+                foreach (var fileName in Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "Orders"), order.MeetingNumber + "_" + order.Date + "_*_" + order.MeetingHour + "_*.xml"))
                 {
                     data.LoadXmlFile(fileName);
                     System.IO.File
@@ -192,10 +191,8 @@ namespace MimeNo.Models
             {
                 foreach (var fileName in Directory.GetFiles(path, "*.xml"))
                 {
-                    // This tests the full path, so an underscore in a folder name lets a file
-                    // without one through. splitted[1] and splitted[2] then throw for names with
-                    // fewer than three parts.
-                    if (fileName.IndexOf("_", System.StringComparison.Ordinal) == -1)
+                    // A file name with fewer than three parts is not an order file.
+                    if (new FileInfo(fileName).Name.Split('_').Length < 3)
                         continue;
 
                     var file = new FileInfo(fileName).Name;
@@ -271,7 +268,7 @@ namespace MimeNo.Models
                         Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "Orders"),
                             NumberOfMeeting + "*" + MeetingHour + "_order.xml"))
                 {
-                    if (fileName.IndexOf("_", System.StringComparison.Ordinal) == -1)
+                    if (new FileInfo(fileName).Name.Split('_').Length < 3)
                         continue;
 
                     var file = new FileInfo(fileName).Name;

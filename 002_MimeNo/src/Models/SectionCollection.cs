@@ -232,9 +232,8 @@ namespace MimeNo.Models
                 newRow["Name"] = s.Name;
                 newRow["Image"] = s.Image;
                 newRow["Order"] = s.Order;
-                // Version stores the runtime version of the process writing the file, not a
-                // catalogue value.
-                newRow["Version"] = Environment.Version;
+                // The section's own version is stored; a section without one gets an empty value.
+                newRow["Version"] = (object)s.Version ?? DBNull.Value;
 
                 var dt = s.Products.ToDataTable();
 
