@@ -187,12 +187,23 @@ namespace PelneTec.Tests
                 bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
             var product = _sections.GetProduct("EAU");
 
+            var notes = Path.Combine(Path.GetDirectoryName(photo), "notes.txt");
+            File.WriteAllText(notes, "no picture");
+
             using (var edit = new frmEdit(product, _sections, _trans, false))
             {
                 edit.Show();
+                var shown = Tool.Find<PictureBox>(edit, "pictureBox1");
+                using (Tool.OnMessage())
+                using (Tool.OnFileDialog(notes))
+                    Tool.Call(edit, "chargerImageToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(_trans[22], Tool.Said);
+                Assert.Null(shown.Tag);
+                Assert.True(shown.Image.Width > 0);
+
                 using (Tool.OnFileDialog(photo))
                     Tool.Call(edit, "chargerImageToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Equal("bleu.jpg", Tool.Find<PictureBox>(edit, "pictureBox1").Tag);
+                Assert.Equal("bleu.jpg", shown.Tag);
                 Assert.True(File.Exists(Path.Combine(images, "bleu.jpg")));
                 using (var thumbnail = Image.FromFile(Path.Combine(mini, "bleu.jpg")))
                     Assert.Equal(new Size(150, 120), thumbnail.Size);
@@ -240,24 +251,53 @@ namespace PelneTec.Tests
         public void LinkAddedTwiceReopensAndSavesWithItsQuantity()
         {
             var product = _sections.GetProduct("EAU");
+            _sections.Add(new Product { Code = "ZERO", Name = "Coca Zero", Price = 2, SectionId = 1, Stock = 10, StockReal = 20 });
             using (var edit = new frmEdit(product, _sections, _trans, false))
             {
                 edit.Show();
                 var links = Tool.Find<ComboBox>(edit, "combLinkStock");
-                links.SelectedItem = links.Items.Cast<ListItem>().Single(i => i.Value == "COCA");
-                Tool.Click(edit, "btnAdd");
-                Tool.Click(edit, "btnAdd");
+                var quantity = Tool.Find<TextBox>(edit, "txtLinkStockQuantity");
+                Action<string> link = code =>
+                {
+                    links.SelectedItem = links.Items.Cast<ListItem>().Single(i => i.Value == code);
+                    Tool.Click(edit, "btnAdd");
+                };
+                quantity.Text = "1,5";
+                link("COCA");
+                Assert.Equal(_trans[21], Tool.Field<ErrorProvider>(edit, "errorProvider1").GetError(quantity));
+                Assert.Empty(Tool.Find<ListView>(edit, "listStock").Items);
+                quantity.Text = "1";
+                link("ZERO");
+                link("COCA");
+                link("COCA");
                 Tool.Click(edit, "btnOK");
             }
             using (var edit = new frmEdit(product, _sections, _trans, false))
             {
                 edit.Show();
-                Assert.Equal("2", Tool.Find<ListView>(edit, "listStock").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                Assert.Equal(new[] { "Coca Zero 1", "Coca 2" }, Tool.Find<ListView>(edit, "listStock").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
                 Tool.Click(edit, "btnOK");
             }
             _sections.SaveListProductXml();
 
-            Assert.Equal(new[] { "COCA", "COCA" }, SavedCatalogue().GetProduct("EAU").LinkStock);
+            Assert.Equal(new[] { "ZERO", "COCA", "COCA" }, SavedCatalogue().GetProduct("EAU").LinkStock);
+        }
+
+        [Fact]
+        public void CampaignProductKeepsItsCampaignAndPromoPrice()
+        {
+            var product = _sections.GetProduct("CHIPS");
+            product.IsPromo = false;
+            product.IsCampaign = true;
+            using (var edit = new frmEdit(product, _sections, _trans, false))
+            {
+                edit.Show();
+                Assert.True(Tool.Find<TextBox>(edit, "txtPromoPrice").Enabled);
+                Tool.Click(edit, "btnOK");
+            }
+
+            Assert.True(product.IsCampaign);
+            Assert.Equal(0.8, product.PromoPrice);
         }
 
         [Fact]
@@ -316,6 +356,66 @@ namespace PelneTec.Tests
             var saved = SavedCatalogue();
             Assert.Equal(new[] { "Boissons", "Glaces", "Snacks" }, saved.Select(s => s.Name));
             Assert.Equal(3, saved.Single(s => s.Name == "Glaces").Id);
+        }
+
+        [Fact]
+        public void ProductsOfASingleSectionAreListed()
+        {
+            _sections.RemoveAll(s => s.Id == 2);
+            using (var products = new frmProducts(_sections, _trans, false))
+            {
+                products.Show();
+                Assert.Equal(new[] { "COCA", "EAU", "PACK" }, Tool.Find<ListView>(products, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            }
+        }
+
+        [Fact]
+        public void SectionIsAddedAfterTheLastOneIsDeleted()
+        {
+            var sections = new SectionCollection { new Section { Id = 4, Name = "Vide", Lang = "FR", Order = 2, Image = "no_photo.gif", Products = new ProductCollection() } };
+            using (var frm = new frmEditSection(_trans, sections))
+            {
+                frm.Show();
+                Tool.Find<ListView>(frm, "listSections").Items[0].Selected = true;
+                Tool.Call(frm, "toolStripBtnDelete_Click", null, EventArgs.Empty);
+                using (Tool.OnDialog<frmEditSectionName>(f =>
+                {
+                    Tool.Find<TextBox>(f, "txtName").Text = "Glaces";
+                    Tool.Click(f, "button1");
+                }))
+                {
+                    Tool.Call(frm, "toolStripButton1_Click", null, EventArgs.Empty);
+                }
+            }
+
+            Assert.Equal(new object[] { "Glaces", 1, 1 }, sections.Select(s => new object[] { s.Name, s.Id, s.Order }).Single());
+        }
+
+        [Fact]
+        public void SectionPictureThatCannotBeSavedKeepsItsName()
+        {
+            var photo = Path.Combine(Path.GetTempPath(), "soleil.png");
+            using (var bitmap = new Bitmap(300, 200))
+                bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Png);
+            var images = Path.Combine(Tool.Folder, "Images");
+            Directory.Move(images, images + ".away");
+            try
+            {
+                using (var frm = new frmEditSectionName(_sections[0]))
+                {
+                    frm.Show();
+                    using (Tool.OnMessage())
+                    using (Tool.OnFileDialog(photo))
+                        Tool.Call(frm, "btnLoadImage_Click", null, EventArgs.Empty);
+
+                    Assert.NotNull(Tool.Said);
+                    Assert.Equal("no_photo.gif", Tool.Find<TextBox>(frm, "txtImage").Text);
+                }
+            }
+            finally
+            {
+                Directory.Move(images + ".away", images);
+            }
         }
 
         [Fact]

@@ -19,6 +19,14 @@ namespace PelneTec
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                // The pictures loaded from Images/Mini are released with the window.
+                foreach (Button button in this.pnlPic.Controls)
+                {
+                    button.Image.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 

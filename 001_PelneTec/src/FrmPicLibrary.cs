@@ -28,7 +28,8 @@ namespace PelneTec
                 if (nano.Extension.Equals(".jpg", StringComparison.OrdinalIgnoreCase) ||
                    nano.Extension.Equals(".png", StringComparison.OrdinalIgnoreCase))
                 {
-                    // Image.FromFile keeps each file locked while its image is in use.
+                    // Image.FromFile keeps each file locked while its image is in use; Dispose
+                    // releases them.
                     var button = new Button
                     {
                        Image = Image.FromFile((nano).FullName),

@@ -258,7 +258,7 @@ namespace PelneTec
             }
             else
             {
-                statusStrip1.Text = "Veuillez corriger les erreurs ou il y a une icone rouge!";
+                StatusLabel1.Text = "Veuillez corriger les erreurs ou il y a une icone rouge!";
             }
         }
 
@@ -552,15 +552,26 @@ namespace PelneTec
                     Settings.Default.PicturesInitialDirectory = Path.GetDirectoryName(pickedFile);
                     Settings.Default.Save();
 
-                    pictureBox1.Image.Dispose();
-
-
                     var fi = new FileInfo(pickedFile);
                     var size = fi.Length;
                     Image imageLu;
+                    // A file that is no picture is refused, and the shown picture stays.
+                    Image img;
+                    try
+                    {
+                        img = Image.FromFile(pickedFile);
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show(this, _trans[22], "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+
+                    pictureBox1.Image.Dispose();
+
                     // Image.FromFile keeps the file open until disposed. The thumbnail is built as
                     // an independent copy so the source can be released before it is copied.
-                    using (var img = Image.FromFile(pickedFile))
+                    using (img)
                     {
                         if (img.Width > ImageMiniWidth || img.Height > ImageMiniHeight)
                         {
@@ -585,15 +596,15 @@ namespace PelneTec
                         imageLu.Save(Path.Combine(Path.Combine(Application.StartupPath, "Images/Mini/"), Path.GetFileName(fileNameImage)));
 
                         File.Copy(pickedFile, Path.Combine(Path.Combine(Application.StartupPath, "Images"), Path.GetFileName(fileNameImage)), true);
+
+                        // The name is recorded only once the picture is stored.
+                        pictureBox1.Tag = Path.GetFileName(fileNameImage);
                     }
                     catch (Exception exception)
                     {
-                        statusStrip1.Text = exception.Message;
+                        StatusLabel1.Text = exception.Message;
                     }
 
-                    // The name is recorded even if saving failed, because the catch only reports
-                    // the message.
-                    pictureBox1.Tag = Path.GetFileName(fileNameImage);
                     if (imageLu != null)
                     {
                         // The picture box gets its own clone so imageLu can be disposed right
@@ -660,6 +671,11 @@ namespace PelneTec
                 if (Product.IsPromo)
                 {
                     chkPromoArticle.Checked = true;
+                }
+
+                if (Product.IsCampaign)
+                {
+                    chkCampaign.Checked = true;
                 }
 
                 if (Product.DateEndPromoOrCampaign != null)
@@ -746,8 +762,15 @@ namespace PelneTec
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (combLinkStock.SelectedItem != null)
+            int quantity;
+            // A quantity that is not a whole number, such as "1,5" or "-", is refused.
+            if (!int.TryParse(txtLinkStockQuantity.Text, out quantity))
             {
+                errorProvider1.SetError(txtLinkStockQuantity, _trans[21]);
+            }
+            else if (combLinkStock.SelectedItem != null)
+            {
+                errorProvider1.SetError(txtLinkStockQuantity, "");
                 AddListViewItem(((ListItem)combLinkStock.SelectedItem).Value);
             }
             else
@@ -757,7 +780,7 @@ namespace PelneTec
         }
 
         /// <summary>
-        /// Rows are matched by product name. A name already listed gains one unit, whatever the
+        /// Rows are matched by product code. A product already listed gains one unit, whatever the
         /// quantity box says. Only a new row takes the typed quantity.
         /// </summary>
         private void AddListViewItem(string id)
@@ -766,7 +789,7 @@ namespace PelneTec
 
             if (p != null)
             {
-                var lvi = listStock.FindItemWithText(p.Name);
+                var lvi = listStock.Items.Cast<ListViewItem>().FirstOrDefault(i => ((Product)i.Tag).Code == p.Code);
                 if (lvi == null)
                 {
                     var item = new ListViewItem
@@ -862,7 +885,12 @@ namespace PelneTec
                 var fileName = frm.FileName;
 
                 pictureBox1.Tag = Path.GetFileName(fileName);
-                pictureBox1.Image = Image.FromFile(fileName);
+                // The shown picture is released, and the new one is a copy, so its file is not held.
+                pictureBox1.Image?.Dispose();
+                using (var img = Image.FromFile(fileName))
+                {
+                    pictureBox1.Image = new Bitmap(img);
+                }
             }
             frm.Dispose();
         }

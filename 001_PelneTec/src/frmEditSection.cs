@@ -102,16 +102,16 @@ namespace PelneTec
             s.Name = "New";
             s.Image = "no_photo.gif";
             // Sorting by Id descending puts the highest Id first, so the new Id is max + 1 (Ids 3,
-            // 7, 5 give 8). This assumes the collection holds at least one section.
+            // 7, 5 give 8). With no section left, the new one gets Id 1 and Order 1.
             _sectionCollection.Sort(delegate (Section c1, Section c2) { return -c1.Id.CompareTo(c2.Id); });
-            s.Id = _sectionCollection[0].Id + 1;
+            s.Id = _sectionCollection.Count > 0 ? _sectionCollection[0].Id + 1 : 1;
 
             // Re-sorting by Order descending gives Order = highest + 1, and Version is copied from
             // the section with the highest Order.
             _sectionCollection.Sort(delegate (Section c1, Section c2) { return -c1.Order.CompareTo(c2.Order); });
-            s.Order = _sectionCollection[0].Order + 1;
+            s.Order = _sectionCollection.Count > 0 ? _sectionCollection[0].Order + 1 : 1;
             s.Lang = "FR";
-            s.Version = _sectionCollection[0].Version;
+            s.Version = _sectionCollection.Count > 0 ? _sectionCollection[0].Version : null;
      
             s.Products = new ProductCollection();
             UpdateSection(s, true);

@@ -85,8 +85,14 @@ namespace PelneTec
                 }
                 catch (Exception ex)
                 {
-                    // A failed save is only logged; the box still gets the new file name.
+                    // A failed save is shown, and the box keeps its file name.
                     _log.Trace("Error: " + ex.Message);
+                    MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    destImage.Dispose();
                 }
                 txtImage.Text = new FileInfo(destImageFile).Name;
             }

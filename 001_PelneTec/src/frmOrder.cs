@@ -123,7 +123,7 @@ namespace PelneTec
             // LightPink for that row only, then nextColor restores the band. Example: hours 10,
             // 10, 11 free, 11 give yellow, yellow, blue, white.
             Color backColor = Color.White,
-                   nextColor = Color.Red;
+                   nextColor = Color.White;
 
             foreach (Product product in this.products)
             {
@@ -297,7 +297,7 @@ namespace PelneTec
         {
             if (this.listOrder.SelectedItems.Count > 0)
             {
-                var frm = new frmMeetingNumber();
+                using var frm = new frmMeetingNumber();
 
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {

@@ -242,8 +242,10 @@ namespace PelneTec
             if (this._drawBorder)
             {
                 // Width - 1 and Height - 1 keep the 2-pixel frame inside the picture.
-                graphics.DrawRectangle(new Pen(new SolidBrush(Color.DarkRed), 2),
-                0, 0, control.Width - 1, control.Height - 1);
+                using (var pen = new Pen(Color.DarkRed, 2))
+                {
+                    graphics.DrawRectangle(pen, 0, 0, control.Width - 1, control.Height - 1);
+                }
             }
         }
 

@@ -34,13 +34,12 @@ namespace PelneTec
 
             Screen myScreen = Screen.FromControl(this);
             // With a single monitor this falls back to the form's own screen.
-            Screen otherScreen = Screen.AllScreens.FirstOrDefault(s => s != myScreen) ?? myScreen;
+            Screen otherScreen = Screen.AllScreens.FirstOrDefault(s => !s.Equals(myScreen)) ?? myScreen;
 
             // Place the dialog on the other screen, full height and centered horizontally.
             this.Height = otherScreen.WorkingArea.Height;
-            // The offset is taken from the other screen's working-area width only, so the dialog
-            // is centred relative to that width.
-            this.Left = (otherScreen.WorkingArea.Width / 2 - this.Width /2);
+            // The offset starts at the other screen's left edge, so the dialog is centred on it.
+            this.Left = otherScreen.WorkingArea.Left + (otherScreen.WorkingArea.Width / 2 - this.Width /2);
            
         }
 
@@ -69,8 +68,11 @@ namespace PelneTec
                     imgPath = file.FullName;
                     // The image key is the file name with its extension, which must match
                     // Product.PictureFileName. If any file fails, the rest are skipped and no
-                    // image list is attached.
-                    image.Images.Add(file.Name, Image.FromFile(imgPath));
+                    // image list is attached. The list gets a copy, so the file is released.
+                    using (var img = Image.FromFile(imgPath))
+                    {
+                        image.Images.Add(file.Name, new Bitmap(img));
+                    }
                 }
 
                 listView1.SmallImageList = image;
@@ -92,7 +94,7 @@ namespace PelneTec
             listView1.Items.Clear();
             listView1.BeginUpdate();
 
-            if (_sectionCollection != null && (_sectionCollection.Count > 1))
+            if (_sectionCollection != null && (_sectionCollection.Count > 0))
             {
                 foreach (MimeNo.Models.Section section in _sectionCollection)
                 {
@@ -338,8 +340,10 @@ namespace PelneTec
 
         private void mnuEditStockShopPerDefault_Click(object sender, EventArgs e)
         {
-            frmStockPerDefault frm = new frmStockPerDefault(_sectionCollection);
-            frm.ShowDialog();
+            using (frmStockPerDefault frm = new frmStockPerDefault(_sectionCollection))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void InitializeShopStock_Click(object sender, EventArgs e)

@@ -235,17 +235,20 @@ namespace PelneTec
                     // render does not overwrite the saved recipient.
                     Properties.Settings.Default.EMAILTO = txtEmail.Text;
                     Properties.Settings.Default.Save();
-                    var message = new MailMessage(Properties.Settings.Default.EMAILFROM, txtEmail.Text)
+                    // The message, its attachment (which holds the PDF open) and the client are
+                    // released when this block ends.
+                    using var message = new MailMessage(Properties.Settings.Default.EMAILFROM, txtEmail.Text)
                     {
                         Subject = "ZalneRia Report",
                         Body = "Check report in attachment"
                     };
 
-                    message.Attachments.Add(new Attachment(file, mimeType));
+                    using var attachment = new Attachment(file, mimeType);
+                    message.Attachments.Add(attachment);
 
                     // The port setting is converted with Convert.ToInt32, so a non-numeric value
                     // throws and is reported by the catch below.
-                    var smtpClient = new SmtpClient(smtpServer, Convert.ToInt32(Properties.Settings.Default.EMAILPORT))
+                    using var smtpClient = new SmtpClient(smtpServer, Convert.ToInt32(Properties.Settings.Default.EMAILPORT))
                     {
                         Timeout = 10000,
                         DeliveryMethod = SmtpDeliveryMethod.Network,
