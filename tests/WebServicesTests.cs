@@ -171,6 +171,22 @@ namespace PelneTec.Tests
         }
 
         [Fact]
+        public void UpdaterReportsADownloadThatFails()
+        {
+            using (var update = new WWUpdate.FrmUpdate(null))
+            {
+                Tool.Call(update, "DownloadFile", "http://127.0.0.1:8732/updates/none.exe", "none.exe");
+
+                Assert.NotEqual(" 100%", Tool.Find<ListView>(update, "listView1").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+            }
+            File.Delete(Path.Combine(Tool.Folder, "none.exe"));
+
+            var log = File.ReadAllText(Path.Combine(Tool.Folder, "WWUpdate_log.txt"));
+            Assert.Contains("ERROR", log);
+            Assert.DoesNotContain("Downloaded", log);
+        }
+
+        [Fact]
         public void UpdaterDownloadsTheNewerVersionIntoTheProgramFolder()
         {
             NewerProgram(Path.Combine(_services, "updates"));

@@ -18,6 +18,8 @@ namespace WWUpdate
         private readonly string _execName = Settings.Default.ExecutableFileName;
         private readonly string _procName = Settings.Default.ProcessName;
         private readonly bool _auto;
+        private bool _downloadCompleted;
+        private bool _downloadFailed;
 
     public FrmUpdate(string[] args)
     {
@@ -81,7 +83,8 @@ namespace WWUpdate
         AddImmediateMessage("Finished.");
       }
 
-      if (!File.Exists(Path.Combine(Application.StartupPath, _execName))) return;
+      // After a failed download the program may be broken, so it is not started.
+      if (_downloadFailed || !File.Exists(Path.Combine(Application.StartupPath, _execName))) return;
 
       try
       {
@@ -93,9 +96,9 @@ namespace WWUpdate
         appProcess.Dispose();
         Application.Exit();
       }
-      catch
+      catch (Exception ex)
       {
-        // ignored
+        AddImmediateMessage(ex.Message);
       }
     }
 
@@ -110,13 +113,13 @@ namespace WWUpdate
                 // for its own answer, which is posted back to that blocked thread, until it times out.
                 var serviceVersionInt = Task.Run(() => ws.GetVersion(_softName)).GetAwaiter().GetResult();
                 var serviceVersionString = Task.Run(() => ws.GetVersionString(_softName)).GetAwaiter().GetResult();
+                ws.Close();
                 if (serviceVersionInt != -1)
                 {
                     // check current version and if a new version exists, download it
                     var versionInfo = FileVersionInfo.GetVersionInfo(_execName);
-                    var systemVersionInt = Convert.ToInt32(versionInfo.ProductVersion.Replace(".", ""));
-
-                    if (serviceVersionInt > systemVersionInt)
+                    // The versions are compared part by part, so 1.10 is newer than 1.9.
+                    if (new Version(serviceVersionString) > new Version(versionInfo.ProductVersion))
                     {
                         var result = _auto ? DialogResult.Yes : MessageBox.Show(this, "A new version is available on Web!\nVersion: " + serviceVersionString + "\nWould you like to update it?", "New Version", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
                         retResult = true;
@@ -140,6 +143,7 @@ namespace WWUpdate
             var ws = new WebServiceVersionSoapClient();
 
             var ds = Task.Run(() => ws.GetUpdateXmlFile(_softName)).GetAwaiter().GetResult();
+            ws.Close();
 
             if (ds == null) return;
             if (ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count <= 0) return;
@@ -164,7 +168,7 @@ namespace WWUpdate
                 }
                 else
                 {
-                    if (!File.Exists(Path.Combine(Application.StartupPath, row[1].ToString()))) DownloadFile(row[0].ToString(), row[1].ToString());
+                    if (!File.Exists(row[1].ToString())) DownloadFile(row[0].ToString(), row[1].ToString());
                 }
             }
         }
@@ -219,8 +223,11 @@ namespace WWUpdate
                 {
                     client.DownloadProgressChanged += webClient_DownloadProgressChanged;
                     client.DownloadFileCompleted += webClient_DownloadFileCompleted;
+                    _downloadCompleted = false;
                     client.DownloadFileAsync(new Uri(remoteFileName), localFileName, item);
-                    while (client.IsBusy)
+                    // The completed handler is posted to this thread and runs after IsBusy is
+                    // already false, so the wait lasts until it has run.
+                    while (client.IsBusy || !_downloadCompleted)
                     {
                         Application.DoEvents();
                     }
@@ -243,6 +250,15 @@ namespace WWUpdate
         private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             var item = (ListViewItem)e.UserState;
+            _downloadCompleted = true;
+            // A failed download shows and logs its error instead of 100%.
+            if (e.Error != null)
+            {
+                _downloadFailed = true;
+                item.SubItems[1].Text = " " + e.Error.Message;
+                Logger("Problem download: " + item.Text + " - " + e.Error.Message, true);
+                return;
+            }
             item.SubItems[1].Text = " 100%";
 
             Logger("Downloaded " + item.Text);
