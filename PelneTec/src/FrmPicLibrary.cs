@@ -23,20 +23,20 @@ namespace PelneTec
 
             // Newest files come first, and only .jpg and .png files, in any letter case, become
             // buttons.
-            foreach (var nano in dirInfo.GetFileSystemInfos().OrderByDescending(f => f.LastWriteTime))
+            foreach (var file in dirInfo.GetFileSystemInfos().OrderByDescending(f => f.LastWriteTime))
             {
-                if (nano.Extension.Equals(".jpg", StringComparison.OrdinalIgnoreCase) ||
-                   nano.Extension.Equals(".png", StringComparison.OrdinalIgnoreCase))
+                if (file.Extension.Equals(".jpg", StringComparison.OrdinalIgnoreCase) ||
+                   file.Extension.Equals(".png", StringComparison.OrdinalIgnoreCase))
                 {
                     // Image.FromFile keeps each file locked while its image is in use; Dispose
                     // releases them.
                     var button = new Button
                     {
-                       Image = Image.FromFile((nano).FullName),
+                       Image = Image.FromFile(file.FullName),
                        Width = 150,
                        Height = 120,
                        FlatStyle = FlatStyle.Popup,
-                       Tag = nano.FullName
+                       Tag = file.FullName
                     };
 
                     button.Click += this.PicBoxClick;

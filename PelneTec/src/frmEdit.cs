@@ -187,7 +187,7 @@ namespace PelneTec
                 Product.Code = txtCode.Text;
                 // Read after the assignment above, so this holds the code just entered. It is
                 // compared with _oldId to detect a rename.
-                var oldId = Product.Code;
+                var newId = Product.Code;
 
                 Product.IsCampaign = chkCampaign.Checked;
                 Product.IsPromo = chkPromoArticle.Checked;
@@ -219,7 +219,6 @@ namespace PelneTec
                     Product.SectionId = Convert.ToInt32(((ListItem) combCategory.SelectedItem).Value);
                 }
                 Product.IsVisible = !chkOldProduct.Checked;
-                Product.Order = Product.Order;
 
                 //stock
                 if (listStock.Items.Count > 0)
@@ -249,10 +248,10 @@ namespace PelneTec
 
                 // Renaming runs only for an existing product whose code changed. It finishes
                 // before the dialog closes.
-                if (_oldId != null && !_oldId.Equals(oldId))
+                if (_oldId != null && !_oldId.Equals(newId))
                 {
                     StatusLabel1.Text = "Please wait... Updating new Id on old orders...";
-                    ProductCollection.ChangeIdOfProductOnAllOrders(_oldId, oldId);
+                    ProductCollection.ChangeIdOfProductOnAllOrders(_oldId, newId);
                 }
                 Close();
             }
@@ -364,9 +363,8 @@ namespace PelneTec
 
         private void ValidatePrice()
         {
-            double prixRef;
             if (txtPrice.Text.Trim() == "" || (txtPrice.Text.Trim() == "0")
-                || (!double.TryParse(txtPrice.Text, out prixRef)))
+                || (!double.TryParse(txtPrice.Text, out _)))
             {
                 errorProvider1.SetError(lblPriceEuro,
                     _trans[13]);
@@ -386,10 +384,9 @@ namespace PelneTec
 
         private void ValidateStock()
         {
-            int prixRef;
             // Any integer is accepted here, including 0 and negative values. Only empty or
             // non-numeric text is flagged.
-            if (txtStock.Text.Trim() == "" || (!int.TryParse(txtStock.Text, out prixRef)))
+            if (txtStock.Text.Trim() == "" || (!int.TryParse(txtStock.Text, out _)))
             {
                 errorProvider1.SetError(txtStock,
                     _trans[14]);
@@ -410,8 +407,7 @@ namespace PelneTec
 
         private void ValidateStockReal()
         {
-            int prixRef;
-            if (txtRealStock.Text.Trim() == "" || (!int.TryParse(txtRealStock.Text, out prixRef)))
+            if (txtRealStock.Text.Trim() == "" || (!int.TryParse(txtRealStock.Text, out _)))
             {
                 errorProvider1.SetError(txtRealStock,
                     _trans[15]);
@@ -431,9 +427,8 @@ namespace PelneTec
 
         private void ValidatePromoPrice()
         {
-            double prixRef;
             if (txtPromoPrice.Text.Trim() == "" || (txtPromoPrice.Text.Trim() == "0")
-                || (!double.TryParse(txtPromoPrice.Text, out prixRef)))
+                || (!double.TryParse(txtPromoPrice.Text, out _)))
             {
                 errorProvider1.SetError(lblPromoEuroSign,
                     _trans[16]);
@@ -680,7 +675,7 @@ namespace PelneTec
 
                 if (Product.DateEndPromoOrCampaign != null)
                 {
-                    dateTimePicker1.Value = Convert.ToDateTime(Product.DateEndPromoOrCampaign);
+                    dateTimePicker1.Value = Product.DateEndPromoOrCampaign.Value;
                 }
 
                 chkOldProduct.Checked = !Product.IsVisible;

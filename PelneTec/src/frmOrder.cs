@@ -182,9 +182,9 @@ namespace PelneTec
 
                 item.SubItems.Add(order.MeetingNumber + "/" + order.MeetingHour);
 
-                foreach (ListViewItem.ListViewSubItem nano in item.SubItems)
+                foreach (ListViewItem.ListViewSubItem subItem in item.SubItems)
                 {
-                    nano.BackColor = backColor;
+                    subItem.BackColor = backColor;
                 }
 
                 backColor = nextColor;
@@ -267,11 +267,11 @@ namespace PelneTec
         {
             if (this.listOrder.SelectedItems.Count > 0)
             {
-                foreach (ListViewItem product in this.listOrder.SelectedItems)
+                foreach (ListViewItem item in this.listOrder.SelectedItems)
                 {
-                    var prod = (Product)product.Tag;
+                    var product = (Product)item.Tag;
 
-                    this.products.Add(prod);
+                    this.products.Add(product);
 
                     this.products.Save(Path.Combine(Path.Combine(Application.StartupPath, "Orders"), order.File));
                 }

@@ -53,11 +53,11 @@ namespace PelneTec
                 lblToPayEuro.Text = "0";
             }
 
-            Double AAA = Convert.ToDouble(lblToPayEuro.Text);
-            Double BBB = Convert.ToDouble(txtGiveMonay.Text);
+            Double toPay = Convert.ToDouble(lblToPayEuro.Text);
+            Double given = Convert.ToDouble(txtGiveMonay.Text);
             // A positive result is still owed and a negative one is change to hand back. For
             // example, due 12,50 and given 20 gives -7,50.
-            Double Amount = AAA - BBB;
+            Double Amount = toPay - given;
 
             lblToGive.Text = Amount.ToString("0.00");
         }
@@ -175,18 +175,18 @@ namespace PelneTec
         {
             // Tags hold the face value with a comma decimal, such as "0,05", and are parsed with
             // the current culture. A picture without a Tag throws here.
-            double AAA = Convert.ToDouble(((System.Windows.Forms.PictureBox)sender).Tag.ToString());
-            double BBB = 0;
+            double coinValue = Convert.ToDouble(((System.Windows.Forms.PictureBox)sender).Tag.ToString());
+            double given = 0;
 
             if (txtGiveMonay.Text.Length != 0)
             {
-                BBB = Convert.ToDouble(txtGiveMonay.Text);
+                given = Convert.ToDouble(txtGiveMonay.Text);
             }
-            if (BBB != -1)
+            if (given != -1)
             {
                 // The coin is added to what is already entered. For example, "12,5" plus the 5
                 // euro note gives "17,5". GiveMonay then normalises the text and recalculates.
-                txtGiveMonay.Text = Convert.ToString(BBB + AAA);
+                txtGiveMonay.Text = Convert.ToString(given + coinValue);
             }
 
             GiveMonay();
