@@ -40,7 +40,7 @@ namespace WWUpdate
       Show();
       Application.DoEvents();
 
-      var serviceRunning = false;
+      var programRunning = false;
       var aProc = Process.GetProcesses();
       foreach (var t in aProc)
       {
@@ -50,11 +50,11 @@ namespace WWUpdate
         catch (InvalidOperationException) { continue; }
         sProc = sProc.ToLower();
         if (string.Compare(sProc, _procName.ToLower(), StringComparison.Ordinal) != 0) continue;
-        serviceRunning = true;
+        programRunning = true;
         break;
       }
 
-      if (serviceRunning)
+      if (programRunning)
       {
         MessageBox.Show(_procName + " RUNS!\nClose it before do an update!", "Update error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         Application.Exit();
