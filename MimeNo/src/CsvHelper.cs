@@ -192,12 +192,11 @@ namespace MimeNo
                 {
                     // Splits only at separators outside quotes (an even number of quotes follows),
                     // so unquoted fields are split off too.
-                    string[] dc = Regex.Split(s, Regex.Escape(separator) + "\\s*(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
-                    rv = new string[dc.Length];
-                    for (int i = 0; i < dc.Length; i++)
+                    string[] fields = Regex.Split(s, Regex.Escape(separator) + "\\s*(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
+                    rv = new string[fields.Length];
+                    for (int i = 0; i < fields.Length; i++)
                     {
-                        var ss = dc[i];
-                        rv[i] = Regex.Replace(ss, "\"", "");
+                        rv[i] = Regex.Replace(fields[i], "\"", "");
                     }
                 }
                 else

@@ -115,13 +115,13 @@ namespace MimeNo.DataLayer
             {
                 // Splitting never returns an empty array, so the list is always created; an empty
                 // cell gives one empty entry, and "a,b" gives two entries.
-                var oHelper = oRow["LinkStock"].ToString().Split(new char[] { ',' });
-                if (oHelper.Length != 0)
+                var oCodes = oRow["LinkStock"].ToString().Split(new char[] { ',' });
+                if (oCodes.Length != 0)
                 {
                     oResult.LinkStock = new List<string>();
                 }
 
-                foreach (var s in oHelper)
+                foreach (var s in oCodes)
                 {
                     oResult.LinkStock.Add(s);
                 }
